@@ -11,10 +11,8 @@ using System.Linq;
 
 using System.Windows.Forms.DataVisualization.Charting;
 using MathNet.Numerics;
-using static Melrenix_Utilities.Translator;
 
 
-using Melrenix_Utilities;
 using System.Windows.Forms.VisualStyles;
 using System.Drawing.Drawing2D;
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using OTProgramTool.OTUtilities;
-using OTProgramTool.DriverUtilities;
 using System.Drawing;
 
 namespace OTProgramTool

@@ -10,7 +10,7 @@ namespace OTProgramTool
 {
     public partial class MainForm : Form
     {
-        enum DimOptions { Unknown, Zero2Ten, AstroDIM, DALI, SensorDIM };
+        enum DimOptions { None, Zero2Ten, AstroDIM, DALI, SensorDIM };
         enum Flags { US, Mexico };
         enum LEDColors { Red, Yellow, Green, Blue };
         enum AutoProgState { NotConnected, InProgress, OTProgOK, OTProgError, WrongID, WrongConnection };

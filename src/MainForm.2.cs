@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.Threading;
 using System.Globalization;
 using OTProgramTool.Properties;
-using OTProgramTool.brirera;
+using System.Linq;
 
 namespace OTProgramTool
 {

@@ -10,7 +10,6 @@ using OTProgramTool.Properties;
 
 using BarcodeLib;
 using System.Threading;
-using Helpers;
 using MathNet.Numerics.LinearAlgebra.Factorization;
 using static OTProgramTool.MainForm;
 

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Newtonsoft.Json;
 using OTProgramTool.utils;
-using OTProgramTool.profiling;
 using System.Dynamic;
 using System.Globalization;
 
@@ -996,7 +995,7 @@ namespace OTProgramTool
                     // example, 512 becomes 32768.
                     derate_start = derate_start << 6;
                     derate_end = derate_end << 6;
-                    derate_minlevel = (int)Math.Round(Profile.LEDDerateMinLevel * 1023 / 100);
+                    derate_minlevel = (int)Math.Round((double)(Profile.LEDDerateMinLevel * 1023 / 100));
 
                     if (!comPort.WriteWord(OTSelected.NTCDerateStartAddress, derate_start))
                         return false;
@@ -1026,7 +1025,7 @@ namespace OTProgramTool
                     }
 
                     // 32768 stands for 100%, so a 50% minimum becomes 16384.
-                    derate_minlevel = (int)Math.Round(32768 * Profile.LEDDerateMinLevel / 100);
+                    derate_minlevel = (int)Math.Round((double)(32768 * Profile.LEDDerateMinLevel / 100));
 
                     if (!comPort.WriteWord(OTSelected.NTCDerateStartAddress, derate_start))
                         return false;

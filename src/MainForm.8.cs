@@ -11,7 +11,6 @@ using MathNet.Numerics;
 
 using System.Reflection;
 using OTProgramTool.Properties;
-using OTProgramTool.Cloud;
 using System.Threading;
 
 
@@ -105,7 +104,7 @@ namespace OTProgramTool
         private void SetCloudStatusToolTip()
         {
 
-            if (Settings.Default.cloudAuthToken == "" || !Properties.Settings.Default.enableCloud)
+            if (Properties.Settings.Default.cloudAuthToken == "" || !Properties.Settings.Default.enableCloud)
             {
                 return;
             }
@@ -828,10 +827,10 @@ namespace OTProgramTool
         {
             // The print counters are reset and saved on every load attempt, including loads that
             // then fail.
-            Settings.Default.print_var1 = "";
-            Settings.Default.print_var2 = 0;
-            Settings.Default.print_var2_running = 0;
-            Settings.Default.Save();
+            Properties.Settings.Default.print_var1 = "";
+            Properties.Settings.Default.print_var2 = 0;
+            Properties.Settings.Default.print_var2_running = 0;
+            Properties.Settings.Default.Save();
 
             OTConfigProfile newProfile = new OTConfigProfile();
             bool isLoaded = false;
@@ -839,9 +838,9 @@ namespace OTProgramTool
             // them the other way round. In both cases the three-argument load is the last
             // fallback. Any other order value leaves isLoaded false, so the profile is reported
             // invalid.
-            if (Settings.Default.load_profile_order == 0)
+            if (Properties.Settings.Default.load_profile_order == 0)
             {
-                if (!newProfile.LoadFromXMLFile(sFileName) && !newProfile.LoadFromXMLFile(sFileName, Settings.Default.enableCloud))
+                if (!newProfile.LoadFromXMLFile(sFileName) && !newProfile.LoadFromXMLFile(sFileName, Properties.Settings.Default.enableCloud))
                 {
                     isLoaded = newProfile.LoadFromXMLFile(sFileName, false, true);
                 }
@@ -850,9 +849,9 @@ namespace OTProgramTool
                     isLoaded = true;
                 }
             }
-            else if (Settings.Default.load_profile_order == 1)
+            else if (Properties.Settings.Default.load_profile_order == 1)
             {
-                if (!newProfile.LoadFromXMLFile(sFileName, Settings.Default.enableCloud) && !newProfile.LoadFromXMLFile(sFileName))
+                if (!newProfile.LoadFromXMLFile(sFileName, Properties.Settings.Default.enableCloud) && !newProfile.LoadFromXMLFile(sFileName))
                 {
                     isLoaded = newProfile.LoadFromXMLFile(sFileName, false, true);
                 }

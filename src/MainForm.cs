@@ -3,7 +3,6 @@ using MathNet.Numerics;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using OTProgramTool.beans;
-using OTProgramTool.prog;
 using OTProgramTool.utils;
 using System;
 using System.Collections.Generic;
@@ -361,8 +360,8 @@ namespace OTProgramTool
             OTList = new OTModelList(Settings);
             if (!OTList.LoadFromXMLFile(Str_OTConfigFileName))
             {
-                MessageBox.Show(OTProgramTool.Localization.StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory,
-                            OTProgramTool.Localization.StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show(StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory,
+                            StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Environment.Exit(1);
             }
 
@@ -577,6 +576,9 @@ namespace OTProgramTool
             }
             ShowInTaskbar = true;
             WindowState = FormWindowState.Normal;
+            // Mono leaves a form that starts minimized and out of the taskbar half created, so the
+            // feature panels shown later never get windows; this finishes it (a no-op on Windows).
+            CreateControl();
         }
 
         private void timerDetect_Tick(object sender, EventArgs e)

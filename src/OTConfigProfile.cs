@@ -1035,9 +1035,9 @@ namespace OTProgramTool
                     TYPE bType = TYPE.CODE128B;
 
                     SaveTypes Save = SaveTypes.PNG;
-                    // The name is taken after the last backslash. For example, C:\p\A1.xml gives
+                    // The name is taken after the last backslash (or slash). For example, C:\p\A1.xml gives
                     // A1.xml, and the barcode encodes A1.
-                    string[] fileName_plus_extension = xmlFileName.Split('\\');
+                    string[] fileName_plus_extension = xmlFileName.Split('\\', '/');
                     string filename_plus_extension = fileName_plus_extension[fileName_plus_extension.Length - 1];
                     System.Console.WriteLine("filename_plus_extension: " + filename_plus_extension);
                     string b_string = Path.GetFileNameWithoutExtension(filename_plus_extension);

@@ -1,6 +1,5 @@
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
-using OTProgramTool.sensors;
 using System;
 using System.Collections.Generic;
 using System.Text;
@@ -9,7 +8,6 @@ using System.Collections.Specialized;
 using System.Net;
 using OTProgramTool.beans;
 using System.Threading;
-using OTProgramTool.view.newstuf;
 using System.IO;
 
 namespace OTProgramTool
@@ -49,7 +47,7 @@ namespace OTProgramTool
                     NameValueCollection values = new NameValueCollection();
                     values.Add("data", JsonConvert.SerializeObject(data));
                     values.Add("auth_token", Properties.Settings.Default.cloudAuthToken);
-                    var response = client.UploadValues(ot_data_url, values);
+                    var response = client.UploadValues(CloudUrl(ot_data_url), values);
                 }
             } catch (Exception ee)
             {
@@ -110,7 +108,7 @@ namespace OTProgramTool
                     values.Add("profile_name", profile_name);
                     values.Add("auth_token", Properties.Settings.Default.cloudAuthToken);
                     Console.WriteLine(profile_name);
-                    byte[] result = client.UploadValues(baseurl, values);
+                    byte[] result = client.UploadValues(CloudUrl(baseurl), values);
                     string resultString = Encoding.UTF8.GetString(result).Trim();
                     Console.WriteLine("|" + resultString);
                     return resultString;
@@ -139,7 +137,7 @@ namespace OTProgramTool
                 {
                     NameValueCollection values = new NameValueCollection();
                     values.Add("auth_key", loggedin_auth_token);
-                    byte[] result = client.UploadValues(url, values);
+                    byte[] result = client.UploadValues(CloudUrl(url), values);
                     string resultString = Encoding.UTF8.GetString(result);
                     // If the response is JSON null, resultList is null and the foreach throws; the
                     // outer catch then ends the whole backup.
@@ -206,9 +204,19 @@ namespace OTProgramTool
         /// </summary>
         private static bool IsInsideFolder(string folder, string fileName)
         {
-            string baseFull = Path.GetFullPath(folder).TrimEnd('\\') + "\\";
+            string baseFull = Path.GetFullPath(folder.TrimEnd('\\') + "\\");
             string full = Path.GetFullPath(folder + "\\" + fileName);
             return full.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// With the cloudServerUrl setting (e.g. "http://127.0.0.1:5080") the scheme and host of
+        /// the url are replaced by it; empty keeps the url as it is.
+        /// </summary>
+        private static string CloudUrl(string url)
+        {
+            string server = Properties.Settings.Default.cloudServerUrl;
+            return string.IsNullOrEmpty(server) ? url : server.TrimEnd('/') + new Uri(url).PathAndQuery;
         }
 
         /// <summary>
@@ -224,7 +232,7 @@ namespace OTProgramTool
                 {
                     NameValueCollection values = new NameValueCollection();
                     values.Add("auth_token", auth_token);
-                    var response = client.UploadValues(get_company_id_url, values);
+                    var response = client.UploadValues(CloudUrl(get_company_id_url), values);
                     var responseString = UTF8Encoding.UTF8.GetString(response);
                     Console.WriteLine("get_company_id: " + responseString);
                     var resultDict = JsonConvert.DeserializeObject<Dictionary<string, int>>(responseString);
@@ -258,7 +266,7 @@ namespace OTProgramTool
                     values.Add("otuuid", OTProgramTool.Properties.Settings.Default.uuid);
                     values.Add("os", Environment.OSVersion.ToString());
                     values.Add("mode", OTProgramTool.Properties.Settings.Default.ProductionMode.ToString()) ;
-                    var response = client.UploadValues(version_url, values);
+                    var response = client.UploadValues(CloudUrl(version_url), values);
                     var responseString = UTF8Encoding.UTF8.GetString(response);
                     Console.WriteLine("check_version: " + responseString);
                     return JsonConvert.DeserializeObject<List<SoftwareVersion>>(responseString);

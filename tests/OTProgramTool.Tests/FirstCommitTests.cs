@@ -3,6 +3,8 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Xunit;
 
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace OTProgramTool.Tests
 {
     /// <summary>Rules of the first commit's own classes that need no device: NumberBox, CLE, ComPort.</summary>

@@ -1,0 +1,167 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace OTProgramTool.Tests
+{
+    /// <summary>The main window as Program.Main starts it, with the data files shipped beside the program.</summary>
+    [Collection("ComBox")]
+    public class MainFormTests
+    {
+        internal static MainForm Start()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            var form = new MainForm();
+            // Disposing the window leaves its timers running; they would fire inside later tests' dialogs.
+            form.Disposed += (s, e) =>
+            {
+                foreach (var name in new[] { "timerDetect", "timerVersionCheck", "timerOnlineCheck" })
+                    Get<System.Windows.Forms.Timer>(form, name).Stop();
+            };
+            return form;
+        }
+
+        internal static T Get<T>(MainForm form, string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        [Fact]
+        public void StartsWithTheModelListAndTheSelectedModelsProfile()
+        {
+            using (var form = Start())
+            {
+                var models = Get<ComboBox>(form, "cbboxOTModels");
+                Assert.True(models.Items.Count >= 5);
+                Assert.Equal(0, models.SelectedIndex);
+
+                models.SelectedIndex = 1;
+                Assert.Same(form.OTList.Items[1], form.OTSelected);
+                Assert.Equal(288, form.OTSelected.IDValue);
+                Assert.InRange(form.Profile.SetCurrent, form.OTSelected.CurrentMin, form.OTSelected.CurrentMax);
+                Assert.Equal(form.OTSelected.IDValue, form.Profile.OT_ID);
+                form.Profile.Modified = false;
+            }
+        }
+
+        [Fact]
+        public void LanguageFlagsSwitchTheTextsAndAreKept()
+        {
+            using (var form = Start())
+            {
+                var file = Get<ToolStripMenuItem>(form, "fileToolStripMenuItem");
+                var read = Get<Button>(form, "btnRead");
+                Get<ToolStripMenuItem>(form, "toolStripMenuItemMexico").PerformClick();
+                Assert.Equal("es-MX", Thread.CurrentThread.CurrentUICulture.Name);
+                Assert.Equal("Archivo", file.Text);
+                Assert.Equal("Leer", read.Text);
+                Assert.Equal("es-MX", new ProgramSettings().Language);
+
+                Get<ToolStripMenuItem>(form, "toolStripMenuItemUS").PerformClick();
+                Assert.Equal("File", file.Text);
+                Assert.Equal("Read", read.Text);
+                Assert.Equal("en-US", new ProgramSettings().Language);
+            }
+        }
+    
+        /// <summary>Runs the message loop until the condition holds (or the time is up).</summary>
+        internal static bool PumpUntil(Func<bool> condition, int seconds = 15)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition() && watch.Elapsed.TotalSeconds < seconds)
+            {
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return condition();
+        }
+
+        /// <summary>Calls the action from the message loop of whatever modal dialog is open once the condition holds.</summary>
+        internal static void WhenModal(Func<bool> condition, Action action)
+        {
+            var timer = new System.Windows.Forms.Timer { Interval = 100 };
+            var watch = Stopwatch.StartNew();
+            timer.Tick += (s, e) =>
+            {
+                if (condition() || watch.Elapsed.TotalSeconds > 30)
+                {
+                    timer.Stop();
+                    action();
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void AutoProgramWritesTheProfileIntoTheDetectedDriverLogsAndPrintsItsLabel()
+        {
+            string log = Path.GetTempFileName();
+            string spool = Path.Combine(Path.GetTempPath(), "ot-spool-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OT_SPOOL_DIR", spool);
+            var settings = Properties.Settings.Default;
+            settings.enablePrint = true;
+            settings.print_copies = 1;
+            settings.defaultPrinter = "Zebra";
+            settings.POInterruptionMode = false;
+            settings.print_use_custom_zpl = false;
+            settings.print_profile = settings.print_output = settings.print_date = true;
+            try
+            {
+                using (new ComBoxStandIn(96, "--driver 288 --log " + log))
+                using (var form = Start())
+                {
+                    form.Show();
+                    Assert.True(PumpUntil(() => form.OTConnected));
+                    Assert.Equal(288, form.OTSelected.IDValue);
+                    form.Profile.SetCurrent = 525;
+
+                    WhenModal(() => Get<int>(form, "AutoProgSuccessCounter") > 0, () => form.formAutoProgram.ClickCancel());
+                    Get<Button>(form, "btnAutoProgram").PerformClick();
+
+                    Assert.Equal(1, Get<int>(form, "AutoProgSuccessCounter"));
+                    Assert.Contains("SETW 16 525", File.ReadAllText(log));
+                    string row = File.ReadAllLines(new Logger().GetLogFileName()).Last();
+                    Assert.StartsWith(DateTime.Now.ToString("yyyy"), row.Split(',')[0].Trim('"'));
+                    Assert.Contains("Success", row);
+                    string label = File.ReadAllText(Directory.GetFiles(spool).Single());
+                    Assert.Contains("525", label);
+                    Assert.Contains(DateTime.Now.ToString("MM\\/dd\\/yyyy"), label);
+                    form.Profile.Modified = false;
+                }
+            }
+            finally
+            {
+                settings.enablePrint = false;
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
+        public void ReadLoadsTheConnectedDriversSettingsIntoTheProfile()
+        {
+            using (new ComBoxStandIn(97, "--driver 288"))
+            using (var form = Start())
+            {
+                form.Show();
+                Assert.True(PumpUntil(() => form.OTConnected));
+                form.Profile.SetCurrent = 350;
+                form.Profile.LEDDerateEnabled = false;
+
+                Func<Form> message = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+                WhenModal(() => message() != null, () => message().Close());
+                Get<Button>(form, "btnRead").PerformClick();
+
+                Assert.Equal(700, form.Profile.SetCurrent);
+                Assert.True(form.Profile.LEDDerateEnabled);
+                Assert.Equal(6.3, form.Profile.LEDDerateStartR, 1);
+                Assert.Equal(10.0, form.Profile.DimmingMinLevel, 1);
+                form.Profile.Modified = false;
+            }
+        }
+    }
+}

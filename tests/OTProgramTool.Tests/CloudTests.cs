@@ -19,10 +19,17 @@ namespace OTProgramTool.Tests
     public class CloudServer : IDisposable
     {
         public readonly string Data = Path.Combine(Path.GetTempPath(), "ot-cloud-" + Guid.NewGuid().ToString("N"));
+        // The folder profile_backup writes to; under Mono CommonDocuments is "", so with
+        // MONO_IOMAP=all this is /SYROVIO BRARINEX OTProgram Tool/otprofiles.
+        public readonly string Backup = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\SYROVIO BRARINEX OTProgram Tool\\otprofiles";
+        private readonly bool backupExisted;
+        // starts the name of every profile a test backs up, so Dispose can remove them
+        public readonly string Tag = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);
         private readonly Process server;
 
         public CloudServer()
         {
+            backupExisted = Directory.Exists(Backup);
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs")))
             {
@@ -35,6 +42,9 @@ namespace OTProgramTool.Tests
                 Directory.CreateDirectory(Path.GetDirectoryName(copy));
                 File.Copy(file, copy);
             }
+            // No profiles until a test lists its own: a MainForm made by an earlier test backs up
+            // the cloud profiles on a thread of its own, with whatever settings hold by then.
+            File.WriteAllText(Path.Combine(Data, "profiles", "1001", "index.json"), "{}");
             int port = FreePort();
             server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "stubs", "cloud", "server.py")}\" --port {port} --data \"{Data}\" --run \"{Data}\"")
             {
@@ -63,10 +73,29 @@ namespace OTProgramTool.Tests
 
         public void Dispose()
         {
+            // back to the defaults, so a later Save keeps none of the test values
             Properties.Settings.Default.cloudServerUrl = "";
+            Properties.Settings.Default.enableCloud = false;
+            Properties.Settings.Default.cloudAuthToken = "";
+            Properties.Settings.Default.cloudCompanyID = 0;
+            Properties.Settings.Default.POInfo = "";
+            Properties.Settings.Default.FixtureInfo = "";
             server.Kill();
             server.WaitForExit();
             Directory.Delete(Data, true);
+            if (!Directory.Exists(Backup))
+            {
+                return;
+            }
+            foreach (string file in Directory.GetFiles(Backup, Tag + "*"))
+            {
+                File.Delete(file);
+            }
+            if (!backupExisted && Directory.GetFileSystemEntries(Backup).Length == 0)
+            {
+                Directory.Delete(Backup);
+                Directory.Delete(Backup.Substring(0, Backup.LastIndexOf('\\')));
+            }
         }
     }
 
@@ -155,20 +184,16 @@ namespace OTProgramTool.Tests
         [Fact]
         public void BackupWritesProfilesRenamesDisabledAndSkipsEscapingName()
         {
-            string tag = Guid.NewGuid().ToString("N").Substring(0, 8);
-            string a = "T" + tag + "A", b = "T" + tag + "B";
+            string a = cloud.Tag + "A", b = cloud.Tag + "B";
             string profiles = Path.Combine(cloud.Data, "profiles", "1001");
             string index = Path.Combine(profiles, "index.json");
             File.Copy(Path.Combine(profiles, "CLOUD-A-700.otprofile"), Path.Combine(profiles, a + ".otprofile"));
             File.Copy(Path.Combine(profiles, "CLOUD-B-DALI.otprofile"), Path.Combine(profiles, b + ".otprofile"));
-            // The same folder the code writes to; under Mono CommonDocuments is "", so with
-            // MONO_IOMAP=all this is /SYROVIO BRARINEX OTProgram Tool/otprofiles.
-            string folder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\SYROVIO BRARINEX OTProgram Tool\\otprofiles";
-            string[] written = { folder + "\\" + a + ".otprofile", folder + "\\" + b + ".otprofile", folder + "\\" + b + "_DISABLED.otprofile", folder + "\\..\\" + tag + ".otprofile" };
-            bool existed = Directory.Exists(folder);
+            string folder = cloud.Backup;
+            string[] written = { folder + "\\" + a + ".otprofile", folder + "\\" + b + ".otprofile", folder + "\\" + b + "_DISABLED.otprofile", folder + "\\..\\" + cloud.Tag + ".otprofile" };
             try
             {
-                File.WriteAllText(index, "{\"../" + tag + "\": \"1\", \"" + a + "\": \"1\", \"" + b + "\": \"1\"}");
+                File.WriteAllText(index, "{\"../" + cloud.Tag + "\": \"1\", \"" + a + "\": \"1\", \"" + b + "\": \"1\"}");
                 new RestCommunicator().profile_backup();
 
                 Assert.False(File.Exists(written[3]));
@@ -185,14 +210,8 @@ namespace OTProgramTool.Tests
             }
             finally
             {
-                foreach (string file in written)
-                {
-                    File.Delete(file);
-                }
-                if (!existed)
-                {
-                    Directory.Delete(folder.Substring(0, folder.LastIndexOf('\\')), true);
-                }
+                File.WriteAllText(index, "{}");
+                File.Delete(written[3]);
             }
         }
     }

@@ -163,5 +163,32 @@ namespace OTProgramTool.Tests
                 form.Profile.Modified = false;
             }
         }
+
+        [Fact]
+        public void CorruptSettingsFileIsRecoveredFromTheBackupOfThePreviousSave()
+        {
+            string saved = ProgramSettings.FileName;
+            ProgramSettings.FileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "OTProgramTool.settings");
+            try
+            {
+                var settings = new ProgramSettings { ComboxBaudRate = 19200, dr_filter2 = false };
+                settings.Save();
+                settings.ComboxBaudRate = 38400;
+                settings.Save();
+                File.WriteAllText(ProgramSettings.FileName, "<ProgramSettings><Combox");
+
+                var loaded = new ProgramSettings();
+                WhenModal(() => Application.OpenForms.Count > 0, () => Application.OpenForms[0].Close());
+                Assert.True(loaded.Load());
+                Assert.Equal(19200, loaded.ComboxBaudRate);
+                Assert.False(loaded.dr_filter2);
+                Assert.True(loaded.dr_filter1);
+            }
+            finally
+            {
+                Directory.Delete(Path.GetDirectoryName(ProgramSettings.FileName), true);
+                ProgramSettings.FileName = saved;
+            }
+        }
     }
 }

@@ -51,6 +51,7 @@ namespace OTProgramTool.Tests
             {
                 using (MainForm form = MainFormTests.Start())
                 {
+                    // Invoke needs the window; no detection poll changes the status texts meanwhile
                     System.IntPtr handle = form.Handle;
                     MainFormTests.Get<Timer>(form, "timerDetect").Stop();
                     MainFormTests.Get<ToolStripStatusLabel>(form, "statusLabelComboxStatus").Text = StringRes.Status_ToolReady;
@@ -65,7 +66,9 @@ namespace OTProgramTool.Tests
             }
             finally
             {
+                // saved, because choosing a model saves the settings (with webApi on)
                 Properties.Settings.Default.webApi = false;
+                Properties.Settings.Default.Save();
             }
         }
     }

@@ -97,19 +97,25 @@ namespace OTProgramTool.Tests
             timer.Start();
         }
 
+        /// <summary>Label printing on, to a new spool folder of the winspool stand-in, which is returned.</summary>
+        static string PrintLabels()
+        {
+            string spool = Path.Combine(Path.GetTempPath(), "ot-spool-" + Guid.NewGuid().ToString("N"));
+            Environment.SetEnvironmentVariable("OT_SPOOL_DIR", spool);
+            var settings = Properties.Settings.Default;
+            settings.enablePrint = settings.print_fail_label = true;
+            settings.print_copies = 1;
+            settings.defaultPrinter = "Zebra";
+            settings.POInterruptionMode = settings.print_use_custom_zpl = false;
+            settings.print_profile = settings.print_output = settings.print_date = true;
+            return spool;
+        }
+
         [Fact]
         public void AutoProgramWritesTheProfileIntoTheDetectedDriverLogsAndPrintsItsLabel()
         {
             string log = Path.GetTempFileName();
-            string spool = Path.Combine(Path.GetTempPath(), "ot-spool-" + Guid.NewGuid().ToString("N"));
-            Environment.SetEnvironmentVariable("OT_SPOOL_DIR", spool);
-            var settings = Properties.Settings.Default;
-            settings.enablePrint = true;
-            settings.print_copies = 1;
-            settings.defaultPrinter = "Zebra";
-            settings.POInterruptionMode = false;
-            settings.print_use_custom_zpl = false;
-            settings.print_profile = settings.print_output = settings.print_date = true;
+            string spool = PrintLabels();
             try
             {
                 using (new ComBoxStandIn(96, "--driver 288 --log " + log))
@@ -136,8 +142,36 @@ namespace OTProgramTool.Tests
             }
             finally
             {
-                settings.enablePrint = false;
+                Properties.Settings.Default.enablePrint = false;
                 File.Delete(log);
+            }
+        }
+
+        [Fact]
+        public void FailedAutoProgramPrintsTheFailLabel()
+        {
+            string spool = PrintLabels();
+            try
+            {
+                using (new ComBoxStandIn(98, "--driver 320"))
+                using (var form = Start())
+                {
+                    form.Show();
+                    Assert.True(PumpUntil(() => form.OTConnected));
+                    // LumiDIM asked of a model without it: programming stops before any write
+                    form.Profile.UseLumiDIM = true;
+
+                    WhenModal(() => Get<int>(form, "AutoProgErrorCounter") > 0, () => form.formAutoProgram.Close());
+                    Get<Button>(form, "btnAutoProgram").PerformClick();
+
+                    Assert.Equal(0, Get<int>(form, "AutoProgSuccessCounter"));
+                    Assert.Contains("^FDFail^FS", File.ReadAllText(Directory.GetFiles(spool).Single()));
+                    form.Profile.Modified = false;
+                }
+            }
+            finally
+            {
+                Properties.Settings.Default.enablePrint = false;
             }
         }
 

@@ -30,12 +30,7 @@ namespace OTProgramTool.Tests
         public CloudServer()
         {
             backupExisted = Directory.Exists(Backup);
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            }
-            string source = Path.Combine(dir, "stubs", "cloud", "data");
+            string source = Path.Combine(ComBoxStandIn.Stubs, "cloud", "data");
             foreach (string file in Directory.GetFiles(source, "*", SearchOption.AllDirectories))
             {
                 string copy = Data + file.Substring(source.Length);
@@ -46,7 +41,7 @@ namespace OTProgramTool.Tests
             // the cloud profiles on a thread of its own, with whatever settings hold by then.
             File.WriteAllText(Path.Combine(Data, "profiles", "1001", "index.json"), "{}");
             int port = FreePort();
-            server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "stubs", "cloud", "server.py")}\" --port {port} --data \"{Data}\" --run \"{Data}\"")
+            server = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(ComBoxStandIn.Stubs, "cloud", "server.py")}\" --port {port} --data \"{Data}\" --run \"{Data}\"")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

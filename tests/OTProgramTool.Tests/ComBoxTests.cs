@@ -14,15 +14,23 @@ namespace OTProgramTool.Tests
         private readonly Process process;
         public readonly string Link;
 
-        public ComBoxStandIn(int port, string options = "")
+        /// <summary>The repository's stubs folder, found above the test assembly's folder.</summary>
+        public static readonly string Stubs = FindStubs();
+
+        private static string FindStubs()
         {
             string dir = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(dir, "stubs")))
             {
                 dir = Path.GetDirectoryName(dir.TrimEnd('/'));
             }
+            return Path.Combine(dir, "stubs");
+        }
+
+        public ComBoxStandIn(int port, string options = "")
+        {
             Link = "/dev/ttyUSB" + port;
-            process = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(dir, "stubs", "combox", "combox.py")}\" --port {port} {options}")
+            process = Process.Start(new ProcessStartInfo("python3", $"\"{Path.Combine(Stubs, "combox", "combox.py")}\" --port {port} {options}")
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,

@@ -42,12 +42,7 @@ namespace OTProgramTool.Tests
 
         private static string CloudProfile(string name)
         {
-            string dir = AppDomain.CurrentDomain.BaseDirectory;
-            while (!Directory.Exists(Path.Combine(dir, "stubs")))
-            {
-                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
-            }
-            return Path.Combine(dir, "stubs", "cloud", "data", "profiles", "1001", name);
+            return Path.Combine(ComBoxStandIn.Stubs, "cloud", "data", "profiles", "1001", name);
         }
 
         [Fact]

@@ -37,9 +37,10 @@ namespace OTProgramTool
                 string fileName = GetLogFileName();
                 Directory.CreateDirectory(Path.GetDirectoryName(fileName));
 
-                List<string> lines = File.Exists(fileName) ? File.ReadAllLines(fileName, Encoding.UTF8).ToList() : new List<string>();
+                // Only the header is read for a row; the whole file only when the header changes.
+                string header = File.Exists(fileName) ? File.ReadLines(fileName, Encoding.UTF8).FirstOrDefault() : null;
                 // Column names are the program's own keys, none of which holds a comma or a quote.
-                List<string> columns = lines.Count > 0 ? lines[0].Split(',').ToList() : new List<string> { LogTimeColumn, ResultColumn };
+                List<string> columns = header != null ? header.Split(',').ToList() : new List<string> { LogTimeColumn, ResultColumn };
                 List<string> newColumns = programmingOptions.Keys.Where(k => !columns.Contains(k)).ToList();
                 columns.AddRange(newColumns);
 
@@ -48,10 +49,10 @@ namespace OTProgramTool
                 row[ResultColumn] = result;
                 string line = string.Join(",", columns.Select(c => Quote(row.ContainsKey(c) ? row[c] : "")));
 
-                if (lines.Count == 0 || newColumns.Count > 0)
+                if (header == null || newColumns.Count > 0)
                 {
                     // The header is (re)written; earlier rows simply lack the added columns.
-                    lines = lines.Skip(1).ToList();
+                    List<string> lines = header == null ? new List<string>() : File.ReadAllLines(fileName, Encoding.UTF8).Skip(1).ToList();
                     lines.Insert(0, string.Join(",", columns));
                     lines.Add(line);
                     File.WriteAllLines(fileName, lines, Encoding.UTF8);

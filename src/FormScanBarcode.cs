@@ -51,7 +51,7 @@ namespace OTProgramTool
             string fileName = value.EndsWith(".otprofile") ? value : value + ".otprofile";
             string profileFolder = string.IsNullOrWhiteSpace(formMain.Settings.DefaultProfileFolderName) ?
                 formMain.DefaultUserFolderName : formMain.Settings.DefaultProfileFolderName;
-            string backupFolder = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\SYROVIO BRARINEX OTProgram Tool\\otprofiles";
+            string backupFolder = RestCommunicator.ProfileBackupFolder;
             foreach (string path in new string[] { Path.Combine(profileFolder, fileName), backupFolder + "\\" + fileName })
             {
                 if (File.Exists(path))

@@ -143,7 +143,7 @@ namespace OTProgramTool
                     // outer catch then ends the whole backup.
                     List<Dictionary<string, string>> resultList = JsonConvert.DeserializeObject<List<Dictionary<string, string>>>(resultString);
 
-                    string path = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\SYROVIO BRARINEX OTProgram Tool\\otprofiles";
+                    string path = ProfileBackupFolder;
                     OTConfigProfile oTConfigProfile = new OTConfigProfile();
                     if (!System.IO.Directory.Exists(path))
                     {
@@ -207,6 +207,14 @@ namespace OTProgramTool
             string baseFull = Path.GetFullPath(folder.TrimEnd('\\') + "\\");
             string full = Path.GetFullPath(folder + "\\" + fileName);
             return full.StartsWith(baseFull, StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>
+        /// The folder profile_backup mirrors the cloud profiles into.
+        /// </summary>
+        internal static string ProfileBackupFolder
+        {
+            get { return Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\SYROVIO BRARINEX OTProgram Tool\\otprofiles"; }
         }
 
         /// <summary>

@@ -21,7 +21,7 @@ namespace OTProgramTool.Tests
         public readonly string Data = Path.Combine(Path.GetTempPath(), "ot-cloud-" + Guid.NewGuid().ToString("N"));
         // The folder profile_backup writes to; under Mono CommonDocuments is "", so with
         // MONO_IOMAP=all this is /SYROVIO BRARINEX OTProgram Tool/otprofiles.
-        public readonly string Backup = Environment.GetFolderPath(Environment.SpecialFolder.CommonDocuments) + "\\SYROVIO BRARINEX OTProgram Tool\\otprofiles";
+        public readonly string Backup = RestCommunicator.ProfileBackupFolder;
         private readonly bool backupExisted;
         // starts the name of every profile a test backs up, so Dispose can remove them
         public readonly string Tag = "T" + Guid.NewGuid().ToString("N").Substring(0, 8);

@@ -199,11 +199,21 @@ namespace OTProgramTool
         private void tboxSetVoltageCh1_Validated(object sender, EventArgs e)
         {
             calculate_2ch_power();
+            if (Int32.Parse(tboxSetVoltageCh1.Text) != Profile.SetVoltageCh1)
+            {
+                Profile.SetVoltageCh1 = Int32.Parse(tboxSetVoltageCh1.Text);
+                Profile.Modified = true;
+            }
         }
 
         private void tboxSetVoltageCh2_Validated(object sender, EventArgs e)
         {
             calculate_2ch_power();
+            if (Int32.Parse(tboxSetVoltageCh2.Text) != Profile.SetVoltageCh2)
+            {
+                Profile.SetVoltageCh2 = Int32.Parse(tboxSetVoltageCh2.Text);
+                Profile.Modified = true;
+            }
         }
 
         private void tboxSetCurrentCh1_Validated(object sender, EventArgs e)

@@ -50,6 +50,23 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void TwoChannelVoltageEnteredIsStoredInTheProfile()
+        {
+            using (var form = Start())
+            {
+                Get<ComboBox>(form, "cbboxOTModels").SelectedItem = form.OTList.Items[form.OTList.GetIndexFromID(352)].Name;
+                var box = Get<TextBox>(form, "tboxSetVoltageCh1");
+                box.Text = "36";
+                form.Profile.FileFullName = "TwoChannel.otprofile";
+                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+
+                Assert.Equal(36, form.Profile.SetVoltageCh1);
+                Assert.True(form.Profile.Modified);
+                form.Profile.Modified = false;
+            }
+        }
+
+        [Fact]
         public void LanguageFlagsSwitchTheTextsAndAreKept()
         {
             using (var form = Start())

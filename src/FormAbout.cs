@@ -35,6 +35,9 @@ namespace OTProgramTool
             // The firmware version is read from the driver only while the selected model is connected.
             if (owner.OTConnected)
             {
+                // Detection is stopped first so its poll doesn't share the port with the read; the
+                // next timer tick starts it again.
+                owner.comPort.CheckOTStatusThenStop();
                 owner.UpdateDriverFirmwareVersion();
                 labelDriverVersionValue.Text = owner.OTSelected.DriverFirmwareVersion;
             }

@@ -706,6 +706,7 @@ namespace OTProgramTool
                     Settings.dr_filter3 = formSettings.check_dr_filter3_Enabled;
                     Settings.dr_filter4 = formSettings.check_dr_filter4_Enabled;
                     Settings.save_barcode = formSettings.check_profile_barcode_Enabled;
+                    Settings.Save();
                     // The model list is reloaded because the new settings can change it; without
                     // it the tool cannot run, so it exits with code 1.
                     if (!OTList.LoadFromXMLFile(Str_OTConfigFileName))

@@ -62,6 +62,7 @@ namespace OTProgramTool.Tests
                     Find<TextBox>(settings, "tboxLoggingFolder").Text = folder;
                     Find<CheckBox>(settings, "checkBoxPOInterruption").Checked = true;
                     Find<CheckBox>(settings, "checkBoxFilterDALI").Checked = false;
+                    Find<CheckBox>(settings, "checkBoxBarcodeInteruption").Checked = true;
                     Find<Button>(settings, "btnOK").PerformClick();
                 };
                 timer.Start();
@@ -72,8 +73,14 @@ namespace OTProgramTool.Tests
                 Assert.True(Properties.Settings.Default.POInterruptionMode);
                 Assert.False(owner.Settings.dr_filter4);
                 Assert.True(owner.Settings.dr_filter1);
-                Properties.Settings.Default.enableLogging = false;
-                Properties.Settings.Default.POInterruptionMode = false;
+                using (FormAutoProgram auto = new FormAutoProgram(owner))
+                {
+                    Assert.True(auto.Settings.barcodeInteruption); // saved on OK, seen without a restart
+                }
+                owner.Settings.dr_filter4 = true;
+                owner.Settings.barcodeInteruption = false;
+                owner.Settings.enableLogging = owner.Settings.poInterruption = false;
+                owner.Settings.Save();
             }
         }
 

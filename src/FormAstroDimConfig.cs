@@ -50,6 +50,8 @@ namespace OTProgramTool
             bool astro_config_change, int MinDimLimit)
         {
             InitializeComponent();
+            // The buttons lie on the chart; under Mono they are hidden below it unless brought to the front.
+            OK.BringToFront(); Cancel.BringToFront(); reset_default.BringToFront();
             this.Profile = Profile;
             this.driver_changed = driver_changed;
             this.astro_config_change = astro_config_change;
@@ -1321,8 +1323,8 @@ namespace OTProgramTool
         }
         public string get_as_Location()
         {
-            // Requires a selected item; with none, SelectedItem is null and ToString throws.
-            return this.comboBoxLocations.SelectedItem.ToString();
+            // With no location selected (settings read from a driver) this is the no-location text "----".
+            return this.comboBoxLocations.SelectedItem == null ? "----" : this.comboBoxLocations.SelectedItem.ToString();
         }
 
         private void chart_dblclick(object sender, EventArgs e)

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Xunit;
@@ -99,6 +100,24 @@ namespace OTProgramTool.Tests
             Assert.Equal(100, profile.SensorOnDimLevel);
             Assert.Equal(1, profile.SensorOffDimLevel);
             Assert.Equal(10, profile.SensorActiveFadeTime);
+        }
+
+        [Fact]
+        public void AstroDimOkAfterADriverReadBringsTheScheduleBackWithoutALocation()
+        {
+            OTConfigProfile profile = new OTConfigProfile { read_from_driver = true, FileFullName = "Astro.otprofile" };
+            MainForm owner = Owner(new OTModel { IDValue = 320, MinDimmingLimit = 10 }, profile);
+            MainFormTests.WhenModal(() => Application.OpenForms.OfType<FormAstroDimConfig>().Any(), () =>
+            {
+                FormAstroDimConfig form = Application.OpenForms.OfType<FormAstroDimConfig>().Single();
+                Type(form, "dimLevel1", "40");
+                Click(form, "OK");
+            });
+            typeof(MainForm).GetMethod("btnAstroDimConfig_click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(owner, new object[] { null, EventArgs.Empty });
+
+            Assert.Equal(40, profile.as_lev1);
+            Assert.Equal("----", profile.as_Location);
+            Assert.True(profile.Modified);
         }
 
         [Fact]

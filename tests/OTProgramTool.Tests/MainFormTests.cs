@@ -200,6 +200,8 @@ namespace OTProgramTool.Tests
             {
                 form.Show();
                 Assert.True(PumpUntil(() => form.OTConnected));
+                var driverLed = (System.Drawing.Bitmap)Get<ToolStripStatusLabel>(form, "statusLabelDriverStatus").Image;
+                Assert.Equal(System.Drawing.Color.FromArgb(0, 255, 0), driverLed.GetPixel(8, 8)); // the green status LED
                 form.Profile.SetCurrent = 350;
                 form.Profile.LEDDerateEnabled = false;
 

@@ -50,8 +50,9 @@ namespace OTProgramTool
             bool astro_config_change, int MinDimLimit)
         {
             InitializeComponent();
-            // The buttons lie on the chart; under Mono they are hidden below it unless brought to the front.
-            OK.BringToFront(); Cancel.BringToFront(); reset_default.BringToFront();
+            // OK, Cancel and Reset lie on the chart. Under Mono the chart's window is stacked above them, so
+            // once shown each is brought to the front (from the last, so each one moves).
+            Shown += (s, e) => { reset_default.BringToFront(); Cancel.BringToFront(); OK.BringToFront(); };
             this.Profile = Profile;
             this.driver_changed = driver_changed;
             this.astro_config_change = astro_config_change;

@@ -165,6 +165,40 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void AutoProgramWritesDimToOffInternalNtcAndCustomHexOfTheDaliModel()
+        {
+            string log = Path.GetTempFileName();
+            try
+            {
+                using (new ComBoxStandIn(99, "--driver 320 --log " + log))
+                using (var form = Start())
+                {
+                    form.Show();
+                    Assert.True(PumpUntil(() => form.OTConnected));
+                    form.Profile.Use0_10VDimming = form.Profile.DimmingEnabled = form.Profile.InternalNTCDerateEnabled = true;
+                    form.Profile.HasDimToOff = 1;
+                    form.Profile.LEDDerateEnabled = false; // the driver's NTC, not the LED's
+                    form.Profile.InternalNTCDerateStartT = 75;
+                    Get<TextBox>(form, "textBoxCustomHex1").Text = "1A";
+
+                    WhenModal(() => Get<int>(form, "AutoProgSuccessCounter") > 0, () => form.formAutoProgram.ClickCancel());
+                    Get<Button>(form, "btnAutoProgram").PerformClick();
+
+                    string written = File.ReadAllText(log);
+                    Assert.Contains("SETB 18 76", written); // soft start, dim-to-off, Vaux
+                    Assert.Contains("SETB 19 34", written); // 0-10V, internal NTC
+                    Assert.Contains("SETW 36 75", written);
+                    Assert.Contains("SETB 44 26", written);
+                    form.Profile.Modified = false;
+                }
+            }
+            finally
+            {
+                File.Delete(log);
+            }
+        }
+
+        [Fact]
         public void FailedAutoProgramPrintsTheFailLabel()
         {
             string spool = PrintLabels();

@@ -652,6 +652,12 @@ namespace OTProgramTool
                     panel0_10VDimming.Visible = true;
                     panel0_10VDimming.Dock = DockStyle.Top;
                     last_dimming_option = DimOptions.Zero2Ten;
+
+                    if (Profile.HasDimToOff != -1)
+                    {
+                        checkBox_dim_to_off.Enabled = true;
+                        ShowDimToOffWarning();
+                    }
                 }
                 else if(rbt == rbtnUseSensorDIM)
                 {
@@ -666,6 +672,14 @@ namespace OTProgramTool
                     panelAstroDIM.Dock = DockStyle.Top;
                     btnConfigAstroDIM.Text = StringRes.Config_Sensor_Dim;
                     last_dimming_option = DimOptions.SensorDIM;
+
+                    if (Profile.HasDimToOff != -1)
+                    {
+                        checkBox_dim_to_off.Enabled = false;
+                        checkBox_dim_to_off.Checked = false;
+                        HideDimToOffWarning();
+                        Profile.HasDimToOff = 0;
+                    }
 
                 }
                 else if (rbt == rbtnUseAstroDim)
@@ -704,6 +718,14 @@ namespace OTProgramTool
                     panelDALI.Visible = true;
                     panelDALI.Dock = DockStyle.Top;
                     last_dimming_option = DimOptions.DALI;
+
+                    if (Profile.HasDimToOff != -1)
+                    {
+                        checkBox_dim_to_off.Enabled = false;
+                        checkBox_dim_to_off.Checked = false;
+                        HideDimToOffWarning();
+                        Profile.HasDimToOff = 0;
+                    }
                 }
             }
 

@@ -175,8 +175,13 @@ namespace OTProgramTool.Tests
                 {
                     form.Show();
                     Assert.True(PumpUntil(() => form.OTConnected));
-                    form.Profile.Use0_10VDimming = form.Profile.DimmingEnabled = form.Profile.InternalNTCDerateEnabled = true;
-                    form.Profile.HasDimToOff = 1;
+                    form.Profile.InternalNTCDerateEnabled = true;
+                    Get<CheckBox>(form, "ckboxEnableDimming").Checked = true;
+                    Get<RadioButton>(form, "rbtnUseDALI").Checked = true;
+                    Get<RadioButton>(form, "rbtnUse0_10VDimming").Checked = true;
+                    var dimToOff = Get<CheckBox>(form, "checkBox_dim_to_off");
+                    Assert.True(dimToOff.Enabled);
+                    dimToOff.Checked = true;
                     form.Profile.LEDDerateEnabled = false; // the driver's NTC, not the LED's
                     form.Profile.InternalNTCDerateStartT = 75;
                     Get<TextBox>(form, "textBoxCustomHex1").Text = "1A";
@@ -189,6 +194,10 @@ namespace OTProgramTool.Tests
                     Assert.Contains("SETB 19 34", written); // 0-10V, internal NTC
                     Assert.Contains("SETW 36 75", written);
                     Assert.Contains("SETB 44 26", written);
+
+                    Get<RadioButton>(form, "rbtnUseDALI").Checked = true;
+                    Assert.False(dimToOff.Checked || dimToOff.Enabled);
+                    Assert.Equal(0, form.Profile.HasDimToOff);
                     form.Profile.Modified = false;
                 }
             }

@@ -250,7 +250,7 @@ namespace OTProgramTool
 			 		Console.WriteLine(val & 4);
 			 		string binary_ser_num = Convert.ToString(val, 2).PadLeft(8, '0');
 			 		Console.WriteLine("Address:{0} Value:{1} binary_ser_num:{2}", OTSelected.EnableByte1Address + 1, val, binary_ser_num);
-			 		temp_profile.DimmingEnabled = (temp_profile.Use0_10VDimming || temp_profile.UseAstroDIM || (OTSelected.HasDALI));
+			 		temp_profile.DimmingEnabled = (temp_profile.Use0_10VDimming || temp_profile.UseAstroDIM || temp_profile.UseSensorDIM || (OTSelected.HasDALI));
 			 	}
 
 			 	// A valid second current address also marks the models that store power-cycle mode

@@ -579,9 +579,9 @@ namespace OTProgramTool
             Lumi_Color_Index = P.Lumi_Color_Index;
             Lumi_Color_Temprature = P.Lumi_Color_Temprature;
 
-            // DimmingEnabled is only true if P had it enabled and one of 0-10V, AstroDIM or a DALI
-            // default type (>= 0) is active. UseSensorDIM alone does not keep it set here.
-            if ((Use0_10VDimming | UseAstroDIM | DALIdefaultType > -1) && P.DimmingEnabled)
+            // DimmingEnabled is only true if P had it enabled and one of 0-10V, AstroDIM, SensorDIM
+            // or a DALI default type (>= 0) is active.
+            if ((Use0_10VDimming | UseAstroDIM | UseSensorDIM | DALIdefaultType > -1) && P.DimmingEnabled)
                 DimmingEnabled = true;
             else
                 DimmingEnabled = false;

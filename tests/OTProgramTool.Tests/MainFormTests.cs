@@ -248,14 +248,35 @@ namespace OTProgramTool.Tests
                 form.Profile.SetCurrent = 350;
                 form.Profile.LEDDerateEnabled = false;
 
-                Func<Form> message = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
-                WhenModal(() => message() != null, () => message().Close());
-                Get<Button>(form, "btnRead").PerformClick();
+                Read(form);
 
                 Assert.Equal(700, form.Profile.SetCurrent);
                 Assert.True(form.Profile.LEDDerateEnabled);
                 Assert.Equal(6.3, form.Profile.LEDDerateStartR, 1);
                 Assert.Equal(10.0, form.Profile.DimmingMinLevel, 1);
+                form.Profile.Modified = false;
+            }
+        }
+
+        private static void Read(MainForm form)
+        {
+            Func<Form> message = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);
+            WhenModal(() => message() != null, () => message().Close());
+            Get<Button>(form, "btnRead").PerformClick();
+        }
+
+        [Fact]
+        public void ReadOfASensorDimDriverKeepsDimmingOn()
+        {
+            using (new ComBoxStandIn(89, "--driver 384"))
+            using (var form = Start())
+            {
+                form.Show();
+                Assert.True(PumpUntil(() => form.OTConnected));
+                Read(form);
+
+                Assert.True(form.Profile.DimmingEnabled);
+                Assert.True(form.Profile.UseSensorDIM);
                 form.Profile.Modified = false;
             }
         }

@@ -652,12 +652,6 @@ namespace OTProgramTool
                     panel0_10VDimming.Visible = true;
                     panel0_10VDimming.Dock = DockStyle.Top;
                     last_dimming_option = DimOptions.Zero2Ten;
-
-                    if (Profile.HasDimToOff != -1)
-                    {
-                        checkBox_dim_to_off.Enabled = true;
-                        ShowDimToOffWarning();
-                    }
                 }
                 else if(rbt == rbtnUseSensorDIM)
                 {
@@ -673,14 +667,6 @@ namespace OTProgramTool
                     btnConfigAstroDIM.Text = StringRes.Config_Sensor_Dim;
                     last_dimming_option = DimOptions.SensorDIM;
 
-                    if (Profile.HasDimToOff != -1)
-                    {
-                        checkBox_dim_to_off.Enabled = false;
-                        checkBox_dim_to_off.Checked = false;
-                        HideDimToOffWarning();
-                        Profile.HasDimToOff = 0;
-                    }
-
                 }
                 else if (rbt == rbtnUseAstroDim)
                 {
@@ -695,16 +681,6 @@ namespace OTProgramTool
                     panelAstroDIM.Dock = DockStyle.Top;
                     btnConfigAstroDIM.Text = StringRes.Config_Astro_Dim;
                     last_dimming_option = DimOptions.AstroDIM;
-
-                    // Astro dimming forces dim-to-off off and disables it. A HasDimToOff of -1
-                    // marks a profile without this feature, and it is left untouched.
-                    if (Profile.HasDimToOff != -1)
-                    {
-                        checkBox_dim_to_off.Enabled = false;
-                        checkBox_dim_to_off.Checked = false;
-                        HideDimToOffWarning();
-                        Profile.HasDimToOff = 0;
-                    }
                 }
                 else if (rbt == rbtnUseDALI)
                 {
@@ -718,10 +694,20 @@ namespace OTProgramTool
                     panelDALI.Visible = true;
                     panelDALI.Dock = DockStyle.Top;
                     last_dimming_option = DimOptions.DALI;
+                }
 
-                    if (Profile.HasDimToOff != -1)
+                // Only 0-10V dimming allows dim-to-off; every other method forces it off, disables
+                // it and stores 0. A HasDimToOff of -1 marks a profile without this feature, and it
+                // is left untouched.
+                if (Profile.HasDimToOff != -1)
+                {
+                    checkBox_dim_to_off.Enabled = (rbt == rbtnUse0_10VDimming);
+                    if (rbt == rbtnUse0_10VDimming)
                     {
-                        checkBox_dim_to_off.Enabled = false;
+                        ShowDimToOffWarning();
+                    }
+                    else
+                    {
                         checkBox_dim_to_off.Checked = false;
                         HideDimToOffWarning();
                         Profile.HasDimToOff = 0;

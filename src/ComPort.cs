@@ -331,7 +331,8 @@ namespace OTProgramTool
 					if (!GetByte(address + i, out buffer[i])) 
 						return false;
 				}
-				data = buffer[0] << 24 | buffer[1] << 16 | buffer[2] << 8 | buffer[3];
+				// With endian 1 the byte at address is the least significant, as WriteInt writes it.
+				data = buffer[3] << 24 | buffer[2] << 16 | buffer[1] << 8 | buffer[0];
 			}
 			return true;
 		}
@@ -485,9 +486,8 @@ namespace OTProgramTool
 		/// ///
 		public bool WriteWord(int address, int data)
 		{
-			// The address is recorded before any check, so a second write to the same address
-			// throws ArgumentException from Dictionary.Add, even when the ComBox is not ready.
-			this.memory_map.Add(address, data);
+			// The address is recorded before any check; a second write to it records the new value.
+			this.memory_map[address] = data;
 			if (!isComboxReady)
 				return false;
 			// Only addresses 0 to 255 and values 0 to 65535 are accepted.
@@ -530,8 +530,7 @@ namespace OTProgramTool
 
 			// check the return value if it is not "oo"
 			int tmp_data;
-			GetWord(address, out tmp_data);
-            if (tmp_data == data)
+            if (GetWord(address, out tmp_data) && tmp_data == data)
             {
                 return true;
             }
@@ -544,8 +543,10 @@ namespace OTProgramTool
 		/// ///
 		public bool WriteByte(int address, int data)
 		{
-            // Same recording rule as WriteWord: a repeated address throws before anything is sent.
-            this.memory_map.Add(address, data); 
+            // Same recording rule as WriteWord: a repeated address records the new value.
+            this.memory_map[address] = data; 
+			if (!isComboxReady)
+				return false;
 			if (address > 0xff || address < 0 || data > 0xff || data < 0)
 				throw new System.ArgumentOutOfRangeException();
 
@@ -572,8 +573,7 @@ namespace OTProgramTool
 			}
             // check the return value if it is not "oo"
 			byte tmp_data;
-			GetByte(address, out tmp_data);
-			if (tmp_data == data)
+			if (GetByte(address, out tmp_data) && tmp_data == data)
 			{
 				return true;
 			}
@@ -643,7 +643,7 @@ namespace OTProgramTool
 			if (data == null)
 				return true;
 			if (data.Length > len)
-				return true;
+				return false;
 			data = data.Trim();
 			byte[] tmp_buffer = Enumerable.Repeat((byte)0, len).ToArray();
 			tmp_buffer = Encoding.ASCII.GetBytes(data);

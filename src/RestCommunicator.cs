@@ -175,10 +175,11 @@ namespace OTProgramTool
                             continue;
                         } else
                         {
-                            // A failed download returns "", and that empty string is still
-                            // encrypted and written, replacing nothing but creating an empty
-                            // profile file.
+                            // A failed download returns "" and writes no file, so the next
+                            // backup tries it again.
                             string item_resultString = get_profile(profile_name);
+                            if (item_resultString == "")
+                                continue;
                             if (item["status"].Equals("0"))
                             {
                                 File.WriteAllText(path + "\\" + profile_name + "_DISABLED.otprofile", Utility.EncryptString(item_resultString));

@@ -197,10 +197,12 @@ namespace OTProgramTool.Tests
                 Assert.Equal(File.ReadAllText(Path.Combine(profiles, a + ".otprofile")).Trim(), Utility.EncryptString(stored));
                 Assert.True(File.Exists(written[1]));
 
-                File.WriteAllText(index, "{\"" + a + "\": \"1\", \"" + b + "\": \"0\"}");
+                // c is listed but its download fails: no file is written for it
+                File.WriteAllText(index, "{\"" + a + "\": \"1\", \"" + b + "\": \"0\", \"" + cloud.Tag + "C\": \"1\"}");
                 new RestCommunicator().profile_backup();
 
                 Assert.False(File.Exists(written[1]));
+                Assert.False(File.Exists(folder + "\\" + cloud.Tag + "C.otprofile"));
                 Assert.Equal(File.ReadAllText(Path.Combine(profiles, b + ".otprofile")).Trim(), Utility.EncryptString(File.ReadAllText(written[2])));
             }
             finally

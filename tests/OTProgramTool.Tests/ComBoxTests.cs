@@ -119,7 +119,7 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
-        public void IntsAndLongsAreStoredMostSignificantByteFirst()
+        public void IntsAndLongsAreReadBackInTheByteOrderTheyWereWrittenIn()
         {
             using (new ComBoxStandIn(94))
             {
@@ -137,20 +137,32 @@ namespace OTProgramTool.Tests
                 Assert.Equal(0x0102030405F6UL, gtin);
                 Assert.True(port.GetByte(120, out first));
                 Assert.Equal(0x01, first);
+                // endian 1: least significant byte first
+                Assert.True(port.WriteInt(140, 0x0A0B, 2, 1));
+                Assert.True(port.GetInt(140, out value, 2, 1));
+                Assert.Equal(0x0A0B, value);
+                Assert.True(port.GetByte(140, out first));
+                Assert.Equal(0x0B, first);
             }
         }
 
         [Fact]
-        public void SecondWriteToAnAddressThrowsBeforeReachingTheDriver()
+        public void SecondWriteToAnAddressReachesTheDriver()
         {
             using (new ComBoxStandIn(95))
             {
                 ComPort port = ReadyPort();
                 byte stored;
+                int word;
                 Assert.True(port.WriteByte(130, 1));
-                Assert.Throws<ArgumentException>(() => port.WriteByte(130, 2));
+                Assert.True(port.WriteByte(130, 2));
                 Assert.True(port.GetByte(130, out stored));
-                Assert.Equal(1, stored);
+                Assert.Equal(2, stored);
+                Assert.True(port.WriteWord(132, 1));
+                Assert.True(port.WriteWord(132, 0x0203));
+                Assert.True(port.GetWord(132, out word));
+                Assert.Equal(0x0203, word);
+                Assert.Equal(0x0203, port.memory_map[132]);
             }
         }
     }

@@ -98,7 +98,8 @@ namespace OTProgramTool.Tests
             Assert.False(port.GetByte(2, out b));
             Assert.False(port.WriteInt(20, 1, 4));
             Assert.False(port.WriteWord(20, 1));
-            Assert.Throws<ArgumentException>(() => port.WriteWord(20, 2));
+            Assert.False(port.WriteWord(20, 2));
+            Assert.False(port.WriteString(30, "TOO LONG", 4));
         }
     }
 }

@@ -7,12 +7,11 @@ namespace OTProgramTool
     class CLE
     {
         
-        static int Order;
+        private int Order;
         private int[] CCT_K;
         private int[] Curren_mA;
         /// <summary>
-        /// Order is static, so every CLE instance shares the polynomial degree of the most recently
-        /// constructed one, and poliFit uses that shared value.
+        /// Each instance keeps its own polynomial degree, which poliFit uses.
         /// </summary>
         public CLE(int[] cct_K, int[] curren_mA, int order)
         {

@@ -217,9 +217,9 @@ namespace OTProgramTool
 
             ApplyStringLanguage();
             // Called twice. In the first call, selecting "Boston, MA" can raise location_change,
-            // which moves the start to that location's minimum and leaves location_changed set. In
-            // the second call the location is already selected, so no location_change runs, and
-            // its default start-time assignment is the one that remains.
+            // which moves the start to that location's minimum. In the second call the location
+            // is already selected, so no location_change runs, and its default start-time
+            // assignment is the one that remains.
             if(this.driver_changed == true && Profile.FileName == null)
             {
                 reset_default_func();
@@ -302,15 +302,14 @@ namespace OTProgramTool
                     Console.WriteLine("Setting dimStartTime (8):" + this.dimStartTime.Value.ToString());
                 }
                 DateTime comp_curDate = dimStartTime.Value;
-                // Encodes the time as HH.MM rather than as decimal hours. For example, 18:30
-                // becomes 18.30.
-                temp = comp_curDate.Hour + (comp_curDate.Minute / 100.0);
-                Console.WriteLine(temp.ToString() + " = " + comp_curDate.Hour.ToString() + "+" + comp_curDate.Minute.ToString() + "/100");
+                // Decimal hours from today's midnight, like min_allowed_start_time. For example,
+                // 18:30 becomes 18.5 and 01:00 on the next day becomes 25.
+                temp = (comp_curDate - DateTime.Today).TotalHours;
+                Console.WriteLine(temp.ToString() + " = " + comp_curDate.ToString());
                 if (temp <= min_allowed_start_time )
                 {
-                    // Converts min_allowed_start_time back using the same HH.MM reading. For
-                    // example, 18.0 gives today at 18:00.
-                    this.dimStartTime.Value = DateTime.Today.AddHours((int)min_allowed_start_time).AddMinutes((min_allowed_start_time- Math.Floor(min_allowed_start_time)) * 100.0);
+                    // For example, 18.5 gives today at 18:30.
+                    this.dimStartTime.Value = DateTime.Today.AddHours(min_allowed_start_time);
                     Console.WriteLine("Setting dimStartTime (9):" + this.dimStartTime.Value.ToString());
                 }
                 
@@ -369,7 +368,7 @@ namespace OTProgramTool
             DateTime comp_curDate = dimDuration1.Value;
             // Durations are stored as times of day on today's date. Stepping the hour down from 00
             // lands on the previous day, which is reset to 00:00.
-            if (comp_curDate.Day < DateTime.Today.Day)
+            if (comp_curDate.Date < DateTime.Today)
             {
                 dimDuration1.Value = DateTime.Today;
             }
@@ -418,7 +417,7 @@ namespace OTProgramTool
             }
             // Same 00:00 floor and 8-hour ceiling as dimDuration1.
             DateTime comp_curDate = dimDuration2.Value;
-            if (comp_curDate.Day < DateTime.Today.Day)
+            if (comp_curDate.Date < DateTime.Today)
             {
                 dimDuration2.Value = DateTime.Today;
             }
@@ -466,7 +465,7 @@ namespace OTProgramTool
 
             // Same 00:00 floor and 8-hour ceiling as dimDuration1.
             DateTime comp_curDate = dimDuration3.Value;
-            if (comp_curDate.Day < DateTime.Today.Day)
+            if (comp_curDate.Date < DateTime.Today)
             {
                 dimDuration3.Value = DateTime.Today;
             }
@@ -505,7 +504,8 @@ namespace OTProgramTool
             int i;
             try
             {
-                // Redraws only when all four dim levels parse and lie in MinDimLimit..100. A
+                // Redraws only when all four dim levels and the power-on level parse and lie in
+                // MinDimLimit..100. A
                 // partly typed or empty box just leaves the chart as it was. Convert.ToInt32
                 // throws FormatException or OverflowException on bad text, and the catch swallows
                 // it.
@@ -525,6 +525,11 @@ namespace OTProgramTool
                     return;
                 }
                 i = Convert.ToInt32(this.dimLevel4.Text);
+                if (i < MinDimLimit || i > 100)
+                {
+                    return;
+                }
+                i = Convert.ToInt32(this.powerOnLevel.Text);
                 if (i < MinDimLimit || i > 100)
                 {
                     return;
@@ -623,7 +628,7 @@ namespace OTProgramTool
             double x4_value1 = 0;
             // A start on the next day gets 24 added, so all sums count hours from today's
             // midnight. For example, 01:00 tomorrow gives h = 25, and 25/24 equals 1/24 + 1.
-            if (this.dimStartTime.Value.Day > DateTime.Today.Day)
+            if (this.dimStartTime.Value.Date > DateTime.Today)
             {
                 day_fix = 24;
             }
@@ -701,7 +706,7 @@ namespace OTProgramTool
             double x3_value1 = 0;
             int x4_min = 0;
             double x4_value1 = 0;
-            if (this.dimStartTime.Value.Day > DateTime.Today.Day)
+            if (this.dimStartTime.Value.Date > DateTime.Today)
             {
                 day_fix = 24;
             }
@@ -779,7 +784,7 @@ namespace OTProgramTool
             double x3_value1 = 0;
             int x4_min = 0;
             double x4_value1 = 0;
-            if (this.dimStartTime.Value.Day > DateTime.Today.Day)
+            if (this.dimStartTime.Value.Date > DateTime.Today)
             {
                 day_fix = 24;
             }
@@ -855,7 +860,7 @@ namespace OTProgramTool
             double x3_value1 = 0;
             int x4_min = 0;
             double x4_value1 = 0;
-            if (this.dimStartTime.Value.Day > DateTime.Today.Day)
+            if (this.dimStartTime.Value.Date > DateTime.Today)
             {
                 day_fix = 24;
             }
@@ -1081,12 +1086,12 @@ namespace OTProgramTool
             // 18:00.
             min_allowed_start_time = start_min * 24;
             Console.WriteLine("min_allowed_start_time: " + min_allowed_start_time.ToString());
-            // The start-time assignment raises ValueChanged before location_changed is set on the
-            // next line, so that run snaps and clamps as usual. The flag then stays set until the
-            // next ValueChanged handled by dimStartTime_ValueChanged, which skips snapping and
-            // clamping and only records mPrevDateStart.
-            dimStartTime.Value = DateTime.Today.AddHours(min_allowed_start_time).AddMinutes(0);
+            // The flag is set around the start-time assignment, so the ValueChanged it raises skips
+            // snapping and clamping and only records mPrevDateStart; the user's next edit is
+            // snapped and clamped as usual.
             location_changed = true;
+            dimStartTime.Value = DateTime.Today.AddHours(min_allowed_start_time).AddMinutes(0);
+            location_changed = false;
             Console.WriteLine("dimStartTime.Value: (3) " + dimStartTime.Value.ToString());
             powerOffMax = end_max;
             // An explicit redraw is needed because the redraw raised by the start-time assignment

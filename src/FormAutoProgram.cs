@@ -242,14 +242,16 @@ namespace OTProgramTool
             try
             {
                 RegistryKey baseKey = Registry.CurrentUser;
-                // OpenSubKey returns null for a missing key, so the chained call throws, lands in
-                // the catch and yields null.
-                soundFileName = baseKey.OpenSubKey("AppEvents\\Schemes\\Apps\\.Default\\" + EventName + "\\.Current").GetValue("").ToString();
+                // OpenSubKey returns null for a missing key, so the call on it throws, lands in
+                // the catch and yields null. Each opened key is closed once read.
+                using (RegistryKey key = baseKey.OpenSubKey("AppEvents\\Schemes\\Apps\\.Default\\" + EventName + "\\.Current"))
+                    soundFileName = key.GetValue("").ToString();
                 if (!File.Exists(soundFileName))
                 {
                     // Falls back to the scheme's .Default entry when .Current names a file that
                     // does not exist.
-                    soundFileName = baseKey.OpenSubKey("AppEvents\\Schemes\\Apps\\.Default\\" + EventName + "\\.Default").GetValue("").ToString();
+                    using (RegistryKey key = baseKey.OpenSubKey("AppEvents\\Schemes\\Apps\\.Default\\" + EventName + "\\.Default"))
+                        soundFileName = key.GetValue("").ToString();
                 }
             }
             catch (Exception)

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Xml;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json;
@@ -48,18 +49,18 @@ namespace OTProgramTool
                         // Every attribute is required. A missing one makes Parse throw on null and
                         // aborts the load, leaving the boards parsed so far in boards_dict.
                         board.naed = int.Parse(xmlReader["Naed"]);
-                        // Double.Parse uses the current culture, so on machines using a decimal
-                        // comma a value like "0.45" does not parse as intended.
-                        board.x_ww = Double.Parse(xmlReader["x_ww"]);
-                        board.y_ww = Double.Parse(xmlReader["y_ww"]);
-                        board.Y_ww = Double.Parse(xmlReader["Y_ww"]);
-                        board.I1_ww = Double.Parse(xmlReader["I1_ww"]);
-                        board.I2_ww = Double.Parse(xmlReader["I2_ww"]);
-                        board.x_cw = Double.Parse(xmlReader["x_cw"]);
-                        board.y_cw = Double.Parse(xmlReader["y_cw"]);
-                        board.Y_cw = Double.Parse(xmlReader["Y_cw"]);
-                        board.I1_cw = Double.Parse(xmlReader["I1_cw"]);
-                        board.I2_cw = Double.Parse(xmlReader["I2_cw"]);
+                        // The file holds dot-decimal values, so they are parsed with the invariant
+                        // culture whatever the machine's culture.
+                        board.x_ww = Double.Parse(xmlReader["x_ww"], CultureInfo.InvariantCulture);
+                        board.y_ww = Double.Parse(xmlReader["y_ww"], CultureInfo.InvariantCulture);
+                        board.Y_ww = Double.Parse(xmlReader["Y_ww"], CultureInfo.InvariantCulture);
+                        board.I1_ww = Double.Parse(xmlReader["I1_ww"], CultureInfo.InvariantCulture);
+                        board.I2_ww = Double.Parse(xmlReader["I2_ww"], CultureInfo.InvariantCulture);
+                        board.x_cw = Double.Parse(xmlReader["x_cw"], CultureInfo.InvariantCulture);
+                        board.y_cw = Double.Parse(xmlReader["y_cw"], CultureInfo.InvariantCulture);
+                        board.Y_cw = Double.Parse(xmlReader["Y_cw"], CultureInfo.InvariantCulture);
+                        board.I1_cw = Double.Parse(xmlReader["I1_cw"], CultureInfo.InvariantCulture);
+                        board.I2_cw = Double.Parse(xmlReader["I2_cw"], CultureInfo.InvariantCulture);
                         board.numLedPerColor = int.Parse(xmlReader["numLedPerColor"]);
                         board.numStringsPerColor = int.Parse(xmlReader["numStringsPerColor"]);
                         board.minLedCurrent = int.Parse(xmlReader["minLedCurrent"]);

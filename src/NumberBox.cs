@@ -92,6 +92,10 @@ namespace OTProgramTool
             {
                 fValue = Math.Round(fValue);
             }
+            else
+            {
+                fValue = Math.Round(fValue, DigitsOfPrecision);
+            }
             tb.Text = fValue.ToString() + Suffix;
 
             //数值有变动，触发检查
@@ -196,6 +200,12 @@ namespace OTProgramTool
 
             double fValue;
             ulong longValue;
+            // The suffix is stripped before parsing, as AddDeltaToValue does.
+            string strValue = tb.Text.Trim();
+            if (!string.IsNullOrEmpty(Suffix))
+            {
+                strValue = strValue.Replace(Suffix, "").Trim();
+            }
 
             // A positive Max checks the text as a double between Min and Max; otherwise a positive
             // LongMax checks it as an unsigned whole number up to LongMax. If both are zero, every
@@ -203,7 +213,7 @@ namespace OTProgramTool
             if (Max > 0)
             {
                 //有范围限制
-                if (double.TryParse(tb.Text, out fValue))
+                if (double.TryParse(strValue, out fValue))
                 {
                     // Max of zero means no double range; this branch is only entered when Max is
                     // above zero, so the LongMax part of the test is not reached from here.
@@ -218,7 +228,7 @@ namespace OTProgramTool
             else if (LongMax > 0)
             {
                 //无范围限制，在有效范围内
-                if (ulong.TryParse(tb.Text, out longValue))
+                if (ulong.TryParse(strValue, out longValue))
                 {
                     if (longValue <= LongMax)
                     {

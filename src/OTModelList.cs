@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
@@ -328,9 +329,9 @@ namespace OTProgramTool
                                     Items.Last().CanDisableAllDimming = intVal == 0 ? false : true;
                                     break;
                                 case "Dim_0_10V_100PER_Factor":
-                                    // double.TryParse uses the current culture, so the decimal
-                                    // separator in the file must match the PC's regional settings.
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    // The file holds dot-decimal values, read with the invariant
+                                    // culture whatever the PC's regional settings.
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().Dim_0_10V_100PER_Factor = doubleVal;
@@ -453,13 +454,13 @@ namespace OTProgramTool
                                     break;
                                 case "NTCDerateStartR":
                                     // Current-culture parsing, as for Dim_0_10V_100PER_Factor.
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().NTCDerateStartR = doubleVal;
                                     break;
                                 case "NTCDerateEndR":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().NTCDerateEndR = doubleVal;
@@ -471,19 +472,19 @@ namespace OTProgramTool
                                     Items.Last().NTCDerateMinLevel = intVal;
                                     break;
                                 case "NTCDerateMinR":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().NTCDerateMinR = doubleVal;
                                     break;
                                 case "NTCDerateMaxR":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().NTCDerateMaxR = doubleVal;
                                     break;
                                 case "NTCDeratePullupR":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().NTCDeratePullupR = doubleVal;
@@ -516,13 +517,13 @@ namespace OTProgramTool
                                     Utility.StringToInt(reader.Value, ref Items.Last().InternalNTCDerateMinLevelAddress);
                                     break;
                                 case "InternalNTCDerateStartT":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().InternalNTCDerateStartT = doubleVal;
                                     break;
                                 case "InternalNTCDerateEndT":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().InternalNTCDerateEndT = doubleVal;
@@ -843,13 +844,13 @@ namespace OTProgramTool
                                     break;
                                 case "EM_3YearWarrantyMaxPwr":
                                     // Current-culture parsing, as above.
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().EM_3YearWarrantyMaxPwr = doubleVal;
                                     break;
                                 case "EM_5YearWarrantyMaxPwr":
-                                    if (!double.TryParse(reader.Value, out doubleVal))
+                                    if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
                                     Items.Last().EM_5YearWarrantyMaxPwr = doubleVal;
@@ -1182,7 +1183,9 @@ namespace OTProgramTool
                 current += Items[indexOT].CurrentStep;
             }
 
-            if (current < Items[indexOT].CurrentMax)
+            // A maximum that the steps pass over is listed last: min 350, step 100, max 500 gives
+            // 350, 450, 500 mA.
+            if (cbox.Items.Count > 0 && current - Items[indexOT].CurrentStep < Items[indexOT].CurrentMax)
                 cbox.Items.Add(Items[indexOT].CurrentMax.ToString() + " mA");
 
             if (cbox.Items.Count > 0)

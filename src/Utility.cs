@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Xml.Serialization;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -175,8 +176,8 @@ namespace OTProgramTool
         }
 
         /// <summary>
-        /// Parsing follows the current culture, so on a culture whose decimal mark is a comma,
-        /// "1,5" splits into 1 and 5.
+        /// Values are dot-decimal and parsed with the invariant culture; a comma separates values,
+        /// so "1,5" splits into 1 and 5.
         /// </summary>
         public static bool StringToDoubleArray(string s, ref double[] array)
         {
@@ -194,7 +195,7 @@ namespace OTProgramTool
                     bool failed = false;
                     for (int i = 0; i < sa.Length; i++)
                     {
-                        if (Double.TryParse(sa[i], out v))
+                        if (Double.TryParse(sa[i], NumberStyles.Float, CultureInfo.InvariantCulture, out v))
                         {
                             da[i] = v;
                         }

@@ -121,6 +121,29 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void AstroDimStartIsClampedToTheEarliestSunsetOfItsOwnDayAndAClearedLevelThrowsNothing()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            OTConfigProfile profile = new OTConfigProfile { as_Location = "Boston, MA", FileFullName = "Astro.otprofile" };
+            using (FormAstroDimConfig form = new FormAstroDimConfig(profile, false, false, 10))
+            {
+                form.Show();
+                DateTimePicker start = Find<DateTimePicker>(form, "dimStartTime");
+                LocationList locations = new LocationList();
+                locations.LoadFromXMLFile();
+                // 16.21 hours, 16:12
+                DateTime earliest = DateTime.Today.AddHours(locations.location_details["Boston, MA"].get_power_on_min() * 24);
+
+                start.Value = DateTime.Today.AddHours(12);
+                Assert.Equal(earliest.ToString("yyyy-MM-dd HH:mm"), start.Value.ToString("yyyy-MM-dd HH:mm"));
+                start.Value = DateTime.Today.AddDays(1).AddHours(1);
+                Assert.Equal(DateTime.Today.AddDays(1).AddHours(1), start.Value);
+
+                Type(form, "powerOnLevel", "");
+            }
+        }
+
+        [Fact]
         public void LumiDimOkWritesTheLuminaireInformation()
         {
             OTConfigProfile profile = new OTConfigProfile { FileFullName = "Lumi.otprofile" };

@@ -36,6 +36,7 @@ namespace OTProgramTool.Tests
             Assert.False(Validates(nb, "9"));
             Assert.False(Validates(nb, "101"));
             Assert.False(Validates(nb, "abc"));
+            Assert.True(Validates(new NumberBox { Min = 10, Max = 100, Suffix = " %" }, "50 %"));
         }
 
         [Fact]
@@ -86,6 +87,9 @@ namespace OTProgramTool.Tests
             double[] k = cle.poliFit(x, y);
             Assert.Equal(0.5, k[0], 9);
             Assert.Equal(2.0, k[1], 9);
+            // a second CLE of another order leaves the first one's order alone
+            new CLE(cct, new[] { 100, 200, 300, 400, 500 }, 2);
+            Assert.Equal(2, cle.poliFit(x, y).Length);
             Assert.Equal(new ushort[] { 0x2000, 0xE000 }, CLE.sd2q14(new[] { 0.5, -0.5 }));
         }
 

@@ -108,6 +108,38 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
+        public void ShippedDataFilesReadTheSameOnADecimalCommaMachine()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+                LEDboardList boards = new LEDboardList();
+                Assert.True(boards.LoadFromXMLFile());
+                Assert.Equal(0.4578, boards.boards_dict["12345"].x_ww);
+                OTModelList models = new OTModelList(new ProgramSettings());
+                Assert.True(models.LoadFromXMLFile("OTConfig.otconfig"));
+                Assert.Equal(6.3, models.Items[models.GetIndexFromID(288)].NTCDerateStartR);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        [Fact]
+        public void CurrentListEndsWithTheMaximumTheStepsPassOver()
+        {
+            OTModelList models = new OTModelList(new ProgramSettings());
+            models.Items.Add(new OTModel { CurrentMin = 350, CurrentMax = 500, CurrentStep = 100 });
+            ComboBox currents = new ComboBox();
+            models.FillCurrentComboList(currents, 0);
+
+            Assert.Equal(new object[] { "350 mA", "450 mA", "500 mA" }, currents.Items.Cast<object>());
+        }
+
+        [Fact]
         public void ShippedLocationsGiveSunsetAndNextSunriseRanges()
         {
             LocationList locations = new LocationList();

@@ -37,8 +37,8 @@ namespace OTProgramTool
                 int[] iCW = new int[6];
                 btnAutoProgram.Enabled = false;
                 driverSettingsAreValid = false;
-                // int.Parse throws on an empty or non-numeric box. The empty catch then ends
-                // validation silently, leaving programming disabled with no message shown.
+                // int.Parse throws on an empty or non-numeric box. The catch then ends validation
+                // with programming disabled and the error shown.
                 try
                 {
                     //Check for valid input CCT, WW, CW
@@ -387,6 +387,8 @@ namespace OTProgramTool
                 }
                 catch
                 {
+                    this.tBoxLumenError.ForeColor = Color.Red;
+                    this.tBoxLumenError.Text = StringRes.Tip_InvalidValue;
                 }
             }
             // ---- Update textbox status---//
@@ -413,13 +415,14 @@ namespace OTProgramTool
 
         private void em_voltage_textBox_TextChanged(object sender, EventArgs e)
         {
-            // An empty box is skipped so that clearing the field does not throw. Any other
-            // non-numeric text still throws from int.Parse.
-            if (this.em_voltage_textBox.Text == "")
+            // An empty or non-numeric box is skipped, so clearing or mistyping the field does not
+            // throw.
+            int voltage;
+            if (!int.TryParse(this.em_voltage_textBox.Text, out voltage))
             {
                 return;
             }
-            Profile.EMOutputVoltage = int.Parse(this.em_voltage_textBox.Text);
+            Profile.EMOutputVoltage = voltage;
             calculate_em_power();
         }
 

@@ -104,8 +104,8 @@ namespace OTProgramTool
                     }
                 }
             
-                // Any parse failure, such as empty or non-numeric text, throws into the empty
-                // catch, so the form keeps its previous validity state and button state unchanged.
+                // Any parse failure, such as empty or non-numeric text, throws into the catch,
+                // which marks the settings invalid and shows the error.
                 int mLumens = int.Parse(tbox_TW_MaxLumens.Text);
                 int numBoards = int.Parse(tbox_TW_NumBoards.Text);
                 double ESF = 0.9;
@@ -155,7 +155,10 @@ namespace OTProgramTool
             }
             catch
             {
-
+                this.driverSettingsAreValid = false;
+                this.btnAutoProgram.Enabled = false;
+                this.tBoxLumenError.ForeColor = Color.Red;
+                this.tBoxLumenError.Text = StringRes.Tip_InvalidValue;
             }
         }
 

@@ -47,8 +47,7 @@ namespace OTProgramTool
         {
             toolStripStatusLabel1.ForeColor = Color.Blue;
             toolStripStatusLabel1.Font = new Font(this.Font, FontStyle.Underline);
-            // Text is left empty here, so the blue underline alone marks this state.
-            toolStripStatusLabel1.Text = "";
+            toolStripStatusLabel1.Text = "Development Version ";
         }
         private void update_available()
         {

@@ -58,6 +58,7 @@ namespace OTProgramTool
         private Timer timerDetect;
         private Timer timerVersionCheck;
         private Timer timerOnlineCheck;
+        private Timer timerOnlineBackup;
 
         #endregion
 

@@ -440,10 +440,12 @@ namespace OTProgramTool
                 tboxResistanceEnd.Text =   Profile.LEDDerateEndR.ToString();
                 tboxLEDDerateMinLevel.Text = Profile.LEDDerateMinLevel.ToString();
                 // Re-running validation on the refreshed boxes pushes the stored values back
-                // through the same checks that the user's edits go through.
+                // through the same checks that the user's edits go through; the last call
+                // rebuilds the spin-box ranges, which the others skip when nothing changed.
                 NTCDerateTextBox_Validated(tboxResistanceStart, null);
                 NTCDerateTextBox_Validated(tboxResistanceEnd, null);
                 NTCDerateTextBox_Validated(tboxLEDDerateMinLevel, null);
+                NTCDerateTextBox_Validated(null, null);
             }
             else if (rbtnUseInternalValues.Checked)
             {

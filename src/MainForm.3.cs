@@ -188,9 +188,10 @@ namespace OTProgramTool
             TextBox postbox = sender as TextBox;
             if (sender != null)
             {
-                // double.Parse throws on text that is not a number; this handler does not catch
-                // it.
-                double valueTemp = double.Parse(postbox.Text);
+                // Text that is not a number changes nothing.
+                double valueTemp;
+                if (!double.TryParse(postbox.Text, out valueTemp))
+                    return;
                 // Start resistance must stay above the end resistance and at most the driver's
                 // maximum. Each bound of one box is moved when the other value changes, so the
                 // pair stays ordered.
@@ -326,16 +327,15 @@ namespace OTProgramTool
                 return false;
             }
 
-            //Tidy up if needed
-            if (LastModelSwitch.Item2 != -1)
+            //Tidy up if needed; in production mode a non-compatible ID leaves the swap in place
+            if (LastModelSwitch.Item2 != -1 && !(ProductionMode && !OTSelected.ProfileUpgrade.CompatibleIDList.Contains(id)))
             {
                 Console.WriteLine("Item_Rotator Undo Switch {1} before ID: {0}", id, LastModelSwitch);
                 reload = SwitchItems( LastModelSwitch.Item1, LastModelSwitch.Item2);
                 LastModelSwitch = new Tuple<int, int>(-1, -1);
             }
 
-            // In production mode a non-compatible ID is only logged. A previous swap may already
-            // have been undone above, so reload can still be true here.
+            // In production mode a non-compatible ID is only logged, and reload stays false.
             if (ProductionMode && !OTSelected.ProfileUpgrade.CompatibleIDList.Contains(id))
             {
                 Console.WriteLine("ItemRotator ProductionMode cannot switch to new ID: {0}, OTSelected ID: {1}. Compatible IDs: {2}", id, OTSelected.IDValue, OTSelected.ProfileUpgrade.CompatibleIDList.ToString());
@@ -454,8 +454,8 @@ namespace OTProgramTool
                             AllowCancelSaveProfile = false;                            
                             // For ID 4098 the model index depends on the minor firmware: 4 or
                             // higher selects the entry after the one found for the ID. A minor
-                            // version of 0 leaves the selection unchanged and waits 500 ms for a
-                            // later poll.
+                            // version of 0 leaves the selection unchanged and the driver not yet
+                            // detected, so the next poll handles the ID again.
                             if(status == 4098)
                             {                                
                                 if(minorFirmwareVersion != 0)
@@ -474,7 +474,8 @@ namespace OTProgramTool
                                 }
                                 else
                                 {
-                                    Thread.Sleep(500);
+                                    OTDetected = false;
+                                    lastOTStatus = -3;
                                 }
                             }
                             else

@@ -386,9 +386,13 @@ namespace OTProgramTool
 			 			temp_profile.TWSelectedBoardNaed = Led_board_id_read;
 
 
-			 			// Lookup is by the decimal string of the ID. With no match, selected_board
-			 			// keeps whatever it held before, and the division below uses that board's
-			 			// string count.
+			 			// Lookup is by the decimal string of the ID. A board that is not in the list
+			 			// fails the read, as its string count is unknown.
+			 			if (!led_board_list_obj.boards_dict.ContainsKey(temp_profile.TWSelectedBoardNaed.ToString()))
+			 			{
+			 				read_ot_error_reason = "Error Code TW1";
+			 				return (false);
+			 			}
 			 			foreach (KeyValuePair<String, LEDboardDetails> kvp in led_board_list_obj.boards_dict)
 			 			{
 			 				if (temp_profile.TWSelectedBoardNaed.ToString().Equals(kvp.Key))

@@ -394,7 +394,7 @@ namespace OTProgramTool
                 }
 
                 // read the current counter
-                if (!comPort.GetByte(OTSelected.OT_Programmer_FlagAddress, out byte programmer_counter))
+                if (!comPort.GetByte(OTSelected.OT_Programmer_CounterAddress, out byte programmer_counter))
                 {
                     Console.WriteLine("\rread error OT Programmer Counter\n");
                     return false;
@@ -672,7 +672,7 @@ namespace OTProgramTool
 
                 if (OTSelected.HasNTCDerating)
                 {
-                    programming_options["Thermal Protection"] = "Yes";
+                    programming_options["Thermal Protection"] = Profile.LEDDerateEnabled ? "Yes" : "No";
                     if (!comPort.WriteByte(OTSelected.NTCDerateEnableAddress, Profile.LEDDerateEnabled ? 1 : 0))
                     {
                         Console.WriteLine("write error code 4");

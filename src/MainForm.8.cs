@@ -140,20 +140,27 @@ namespace OTProgramTool
 
 
         /// <summary>
-        /// The label is written directly before the sleep and through Invoke afterwards, so this
-        /// method is meant for a worker thread. The sleep delays the version request.
+        /// The label is written through Invoke before the sleep and after it, so this method is
+        /// meant for a worker thread. The sleep delays the version request.
         /// </summary>
         private void SetVersionCheckToolTip()
         {
             // sleep 5s
-            toolStripStatusLabel1.Text = "";
+            try
+            {
+                Invoke(new MethodInvoker(() => toolStripStatusLabel1.Text = ""));
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine(ex);
+            }
             Thread.Sleep(5000);
 
             RestCommunicator rest_communicator = new RestCommunicator();
             softwareVersions = rest_communicator.check_version();
             // The first entry's description or id encodes the result. "error" is checked first; a
-            // single entry with id 0 clears the notice, id -1 sets an underlined blue label with
-            // no text, and any other nonzero id means an update.
+            // single entry with id 0 clears the notice, id -1 sets an underlined blue label that
+            // names a development version, and any other nonzero id means an update.
             if (softwareVersions[0].description == "error")
             {
                 try
@@ -196,7 +203,7 @@ namespace OTProgramTool
                     {
                         toolStripStatusLabel1.ForeColor = Color.Blue;
                         toolStripStatusLabel1.Font = new Font(Font, FontStyle.Underline);
-                        toolStripStatusLabel1.Text = "";
+                        toolStripStatusLabel1.Text = "Development Version ";
                     }));
                 }
                 catch (Exception ex)
@@ -355,8 +362,9 @@ namespace OTProgramTool
                     dataChanged = true;
 
 
-                    // This early return skips UpdateToProfile and Modified, even though
-                    // dataChanged was set.
+                    // The removal is stored in the profile before this early return.
+                    CLMList.UpdateToProfile(Profile);
+                    Profile.Modified = true;
                     return;
                 }
 
@@ -422,7 +430,9 @@ namespace OTProgramTool
                     CLMList.Items.RemoveAt(e.ColumnIndex);
                     dataChanged = true;
 
-                    // As with kHours, this return skips the profile update and the Modified flag.
+                    // As with kHours, the removal is stored in the profile before this return.
+                    CLMList.UpdateToProfile(Profile);
+                    Profile.Modified = true;
                     return;
                 }
 
@@ -972,8 +982,10 @@ namespace OTProgramTool
 
         private void printSettingsToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            Form f = new Form_Printing();
-            f.ShowDialog();
+            using (Form f = new Form_Printing())
+            {
+                f.ShowDialog();
+            }
 
         }
 

@@ -94,8 +94,8 @@ namespace OTProgramTool
                 // allow up to 255 (0xFF).
                 maxValue = 63;
             }
-            // Check is a valid number between 0 and maxValue
-            if (!(OTProgramTool.utils.GeneralUtils.HexCheck(textBox.Text) || textBox.Text != ""))
+            // Check is a valid number between 0 and maxValue; an empty box is valid
+            if (!(OTProgramTool.utils.GeneralUtils.HexCheck(textBox.Text) || textBox.Text == ""))
             {
                 // The limit is shown in hex, for example "3F" or "FF", to match what the user
                 // types.
@@ -110,7 +110,7 @@ namespace OTProgramTool
                 e.Cancel = true;
                 return;
             }
-            else if (Convert.ToInt32(textBox.Text, 16) > maxValue)
+            else if (textBox.Text != "" && Convert.ToInt32(textBox.Text, 16) > maxValue)
             {
                 string strMessage = string.Format(StringRes.Tip_HexValueBetweenMinMax, 0, maxValue.ToString("X"));
                 Point p = new Point(0, textBox.Height);
@@ -419,11 +419,13 @@ namespace OTProgramTool
                 tboxNTCResistanceStart.Text = Profile.InternalNTCDerateStartT.ToString();
                 tboxNTCResistanceEnd.Text = Profile.InternalNTCDerateEndT.ToString();
                 tboxNTCDerateMinLevel.Text = Profile.InternalNTCDerateMinLevel.ToString();
-                // Each derating box is run through the validation handler so that the profile and
-                // spin-box ranges follow the values just written.
+                // Each derating box is run through the validation handler so that the profile
+                // follows the values just written; the last call rebuilds the spin-box ranges and
+                // the chart, which the others skip when the values are unchanged.
                 InternalNTCDerateTextBox_Validated(tboxNTCResistanceStart, null);
                 InternalNTCDerateTextBox_Validated(tboxNTCResistanceEnd, null);
                 InternalNTCDerateTextBox_Validated(tboxNTCDerateMinLevel, null);
+                InternalNTCDerateTextBox_Validated(null, null);
             }
             Profile.Modified = true;
         }

@@ -401,10 +401,10 @@ namespace OTProgramTool
             timerOnlineCheck.Interval = (int)(60 * 1000);
             timerOnlineCheck.Enabled = true;
 
-            timerOnlineCheck = new System.Windows.Forms.Timer();
-            timerOnlineCheck.Tick += new System.EventHandler(OnlineOtprofileBackupThreadKicker);
-            timerOnlineCheck.Interval = (int)(30 * 60 * 1000);
-            timerOnlineCheck.Enabled = true;
+            timerOnlineBackup = new System.Windows.Forms.Timer();
+            timerOnlineBackup.Tick += new System.EventHandler(OnlineOtprofileBackupThreadKicker);
+            timerOnlineBackup.Interval = (int)(30 * 60 * 1000);
+            timerOnlineBackup.Enabled = true;
 
             Thread versionCheckTheardWorker = new Thread(() => SetVersionCheckToolTip());
             versionCheckTheardWorker.Start();

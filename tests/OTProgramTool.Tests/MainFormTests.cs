@@ -258,6 +258,111 @@ namespace OTProgramTool.Tests
             }
         }
 
+        private static void Select(MainForm form, int id)
+        {
+            form.Profile.Modified = false;
+            Get<ComboBox>(form, "cbboxOTModels").SelectedItem = form.OTList.Items[form.OTList.GetIndexFromID(id)].Name;
+        }
+
+        private static bool Validates(Control box, string text)
+        {
+            box.Text = text;
+            var e = new System.ComponentModel.CancelEventArgs();
+            typeof(Control).GetMethod("OnValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { e });
+            return !e.Cancel;
+        }
+
+        [Fact]
+        public void TextThatIsNoNumberChangesNothingAndAnEmptyHexBoxStoresZero()
+        {
+            using (var form = Start())
+            {
+                form.Show();
+                Select(form, 320);
+                var hex = Get<TextBox>(form, "textBoxCustomHex1");
+                Assert.True(Validates(hex, "1A"));
+                Assert.True(Validates(hex, ""));
+                Assert.Equal(0, form.Profile.CustomHexValue1);
+                Assert.False(Validates(hex, "ZZ"));
+
+                double startR = form.Profile.LEDDerateStartR;
+                var derate = Get<TextBox>(form, "tboxResistanceStart");
+                derate.Text = ".";
+                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(derate, new object[] { EventArgs.Empty });
+                Assert.Equal(startR, form.Profile.LEDDerateStartR);
+
+                Select(form, 384);
+                int volts = form.Profile.EMOutputVoltage;
+                Get<TextBox>(form, "em_voltage_textBox").Text = "4a";
+                Assert.Equal(volts, form.Profile.EMOutputVoltage);
+                form.Profile.Modified = false;
+            }
+        }
+
+        [Fact]
+        public void InternalValuesRebuildTheTemperatureRangesFromTheProfile()
+        {
+            using (var form = Start())
+            {
+                Select(form, 320);
+                form.Profile.InternalNTCDerateEndT = 80;
+                Get<RadioButton>(form, "rbtnUseLEDNTCValues").Checked = true;
+                Get<RadioButton>(form, "rbtnUseInternalValues").Checked = true;
+
+                Assert.Equal(75, Get<NumberBox>(form, "numboxInternalNTCStartT").Max);
+                form.Profile.Modified = false;
+            }
+        }
+
+        [Fact]
+        public void ClearingAConstantLumenCellRemovesThePointFromTheProfile()
+        {
+            using (var form = Start())
+            {
+                Select(form, 320);
+                form.Profile.FileFullName = "ConstLumen.otprofile";
+                var grid = Get<DataGridView>(form, "dataGridViewConstLumen");
+                int column = Array.IndexOf(form.Profile.ConstLumenkHours, 40);
+                var e = (DataGridViewCellValidatingEventArgs)Activator.CreateInstance(typeof(DataGridViewCellValidatingEventArgs),
+                    BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new object[] { column, 1, "" }, null);
+                typeof(MainForm).GetMethod("dataGridViewConstLumen_CellValidating", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { grid, e });
+
+                Assert.DoesNotContain(40, form.Profile.ConstLumenkHours);
+                Assert.True(form.Profile.Modified);
+                form.Profile.Modified = false;
+            }
+        }
+
+        [Fact]
+        public void TunableWhiteWithoutLumensIsNotValid()
+        {
+            using (var form = Start())
+            {
+                Select(form, 352);
+                Get<CheckBox>(form, "ckboxTunableWhite").Checked = true;
+                Assert.True(form.driverSettingsAreValid);
+                Get<TextBox>(form, "tbox_TW_MaxLumens").Text = "";
+                Assert.False(form.driverSettingsAreValid);
+                form.Profile.Modified = false;
+            }
+        }
+
+        [Fact]
+        public void ReadOfATunableWhiteDriverWithAnUnknownBoardFails()
+        {
+            using (new ComBoxStandIn(88, "--driver 352"))
+            using (var form = Start())
+            {
+                form.Show();
+                Assert.True(PumpUntil(() => form.OTConnected));
+                Assert.True(form.comPort.WriteByte(54, 6)); // board 12346, not in LEDboards.otconfig
+                Read(form);
+
+                Assert.NotEqual(12346, form.Profile.TWSelectedBoardNaed);
+                form.Profile.Modified = false;
+            }
+        }
+
         private static void Read(MainForm form)
         {
             Func<Form> message = () => Application.OpenForms.Cast<Form>().FirstOrDefault(f => f != form && f.Modal);

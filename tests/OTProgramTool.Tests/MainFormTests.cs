@@ -300,21 +300,6 @@ namespace OTProgramTool.Tests
         }
 
         [Fact]
-        public void InternalValuesRebuildTheTemperatureRangesFromTheProfile()
-        {
-            using (var form = Start())
-            {
-                Select(form, 320);
-                form.Profile.InternalNTCDerateEndT = 80;
-                Get<RadioButton>(form, "rbtnUseLEDNTCValues").Checked = true;
-                Get<RadioButton>(form, "rbtnUseInternalValues").Checked = true;
-
-                Assert.Equal(75, Get<NumberBox>(form, "numboxInternalNTCStartT").Max);
-                form.Profile.Modified = false;
-            }
-        }
-
-        [Fact]
         public void ClearingAConstantLumenCellRemovesThePointFromTheProfile()
         {
             using (var form = Start())

@@ -54,11 +54,9 @@ namespace OTProgramTool.Tests
         {
             using (var form = Start())
             {
-                Get<ComboBox>(form, "cbboxOTModels").SelectedItem = form.OTList.Items[form.OTList.GetIndexFromID(352)].Name;
-                var box = Get<TextBox>(form, "tboxSetVoltageCh1");
-                box.Text = "36";
+                Select(form, 352);
                 form.Profile.FileFullName = "TwoChannel.otprofile";
-                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+                Validated(Get<TextBox>(form, "tboxSetVoltageCh1"), "36");
 
                 Assert.Equal(36, form.Profile.SetVoltageCh1);
                 Assert.True(form.Profile.Modified);
@@ -264,6 +262,13 @@ namespace OTProgramTool.Tests
             Get<ComboBox>(form, "cbboxOTModels").SelectedItem = form.OTList.Items[form.OTList.GetIndexFromID(id)].Name;
         }
 
+        /// <summary>Types the text and raises Validated, as leaving the box does.</summary>
+        private static void Validated(Control box, string text)
+        {
+            box.Text = text;
+            typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { EventArgs.Empty });
+        }
+
         private static bool Validates(Control box, string text)
         {
             box.Text = text;
@@ -286,9 +291,7 @@ namespace OTProgramTool.Tests
                 Assert.False(Validates(hex, "ZZ"));
 
                 double startR = form.Profile.LEDDerateStartR;
-                var derate = Get<TextBox>(form, "tboxResistanceStart");
-                derate.Text = ".";
-                typeof(Control).GetMethod("OnValidated", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(derate, new object[] { EventArgs.Empty });
+                Validated(Get<TextBox>(form, "tboxResistanceStart"), ".");
                 Assert.Equal(startR, form.Profile.LEDDerateStartR);
 
                 Select(form, 384);

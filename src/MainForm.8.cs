@@ -148,7 +148,9 @@ namespace OTProgramTool
             // sleep 5s
             try
             {
-                Invoke(new MethodInvoker(() => toolStripStatusLabel1.Text = ""));
+                // At start-up the window has no handle yet and the label is still empty.
+                if (IsHandleCreated)
+                    Invoke(new MethodInvoker(() => toolStripStatusLabel1.Text = ""));
             }
             catch (Exception ex)
             {

@@ -9,11 +9,11 @@ using Xunit;
 namespace OTProgramTool.Tests
 {
     /// <summary>
-    /// The SensorDIM, LumiDIM, print-settings and temperature dialogs, driven through their
+    /// The SensorDIM, AstroDIM, LumiDIM, print-settings and temperature dialogs, driven through their
     /// controls: the limits they enforce and what OK writes back.
     /// </summary>
     [Collection("ComBox")]
-    public class DialogTestsB
+    public class DriverDialogTests
     {
         /// <summary>
         /// A MainForm holding only the public state the dialogs read (its constructor would load

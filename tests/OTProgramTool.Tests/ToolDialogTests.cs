@@ -12,7 +12,7 @@ namespace OTProgramTool.Tests
     /// The settings, part list, barcode scan, PO, cloud settings and About dialogs, driven through
     /// their controls: what they load or write back and the limits they enforce.
     /// </summary>
-    public class DialogTestsA : IClassFixture<CloudServer>
+    public class ToolDialogTests : IClassFixture<CloudServer>
     {
         private static T Find<T>(Form form, string name) where T : Control
         {

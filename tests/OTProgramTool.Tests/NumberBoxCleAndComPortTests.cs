@@ -7,8 +7,8 @@ using Xunit;
 
 namespace OTProgramTool.Tests
 {
-    /// <summary>Rules of the first commit's own classes that need no device: NumberBox, CLE, ComPort.</summary>
-    public class FirstCommitTests
+    /// <summary>Rules of NumberBox, CLE and ComPort that need no device.</summary>
+    public class NumberBoxCleAndComPortTests
     {
         class KeyBox : TextBox
         {

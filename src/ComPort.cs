@@ -312,7 +312,6 @@ namespace OTProgramTool
 				return false;
 
 			byte[] buffer = new byte[4];
-			buffer = new byte[4] { 0, 0, 0, 0 };
 			if (endian == 0)
 			{
 				for (int i = 0; i < len; i++)
@@ -355,7 +354,6 @@ namespace OTProgramTool
 				return false;
 
 			byte[] buffer = new byte[8];
-			buffer = new byte[8] { 0, 0, 0, 0, 0, 0, 0, 0 };
 
 			if (len == 8) {
 				if (!GetByte (address + 0, out buffer[0])) 
@@ -589,8 +587,7 @@ namespace OTProgramTool
                     Thread.Sleep(60);
                     // The version is a single raw byte; -1 means the command could not be sent or
                     // no byte arrived in time.
-                    byte data = (byte)Port.ReadByte();
-                    return data;
+                    return (byte)Port.ReadByte();
                 }
             }
             catch (Exception)
@@ -645,8 +642,7 @@ namespace OTProgramTool
 			if (data.Length > len)
 				return false;
 			data = data.Trim();
-			byte[] tmp_buffer = Enumerable.Repeat((byte)0, len).ToArray();
-			tmp_buffer = Encoding.ASCII.GetBytes(data);
+			byte[] tmp_buffer = Encoding.ASCII.GetBytes(data);
 			// Bytes past the text are zero-filled up to len, so GetString stops at the end of the
 			// text. Characters outside ASCII are sent as '?'.
 			for (int i = 0; i < len; i++)

@@ -50,7 +50,7 @@ namespace OTProgramTool
             double mean = 0;
             foreach (double a in x)
             {
-                mean += (double)a;
+                mean += a;
             }
             mean /= x.Length;
             return mean;
@@ -61,7 +61,7 @@ namespace OTProgramTool
             double std = 0;
             foreach (double a in x)
             {
-                double d = (double)a - mean;
+                double d = a - mean;
                 std += d*d; 
             }
             // This is the sample deviation, dividing by n-1. A single element gives 0/0, which is
@@ -162,9 +162,7 @@ namespace OTProgramTool
         }
         public static ushort ud2q6(double x)
         {
-            ushort Z;
-            Z = (ushort)(x * 0x40);
-            return Z;
+            return (ushort)(x * 0x40);
 
         }
 

@@ -161,10 +161,7 @@ namespace OTProgramTool.utils
 
         public static string parse_year(string serial_code)
         {
-            string year = "";
-            year = serial_code.Substring(0, 2);
-
-            return year;
+            return serial_code.Substring(0, 2);
         }
 
         public static string parse_julian_day(string serial_code)
@@ -180,28 +177,19 @@ namespace OTProgramTool.utils
 
         public static string parse_serial_num(string serial_code)
         {
-            string serial_num = "";
             // Takes everything between the line letter at index 5 and the trailing site letter.
             // Example: "16073G01234M" (12 characters) gives 5 characters from index 6, "01234".
-            serial_num = serial_code.Substring(6, serial_code.Length - 7);
-
-            return serial_num;
+            return serial_code.Substring(6, serial_code.Length - 7);
         }
 
         public static string parse_line_code(string serial_code)
         {
-            string line_code = "";
-            line_code = serial_code.Substring(5, 1);
-
-            return line_code;
+            return serial_code.Substring(5, 1);
         }
 
         public static string parse_site_code(string serial_code)
         {
-            string site_code = "";
-            site_code = serial_code.Substring(serial_code.Length - 1, 1);
-
-            return site_code;
+            return serial_code.Substring(serial_code.Length - 1, 1);
         }
     }
 }

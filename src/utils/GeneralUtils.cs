@@ -34,11 +34,9 @@ namespace OTProgramTool.utils
         }
         public static int q(double x, int pow)
         {
-           int a = 0;
            // Fixed-point with pow fractional bits, truncated toward zero; for example q(1.5, 4)
            // gives 24.
-           a = (int)(x * Math.Pow(2, pow));
-           return a;
+           return (int)(x * Math.Pow(2, pow));
         }
         public static double RoundDown(double number, int decimalPlaces)
         {

@@ -1232,33 +1232,27 @@ namespace OTProgramTool
                                         break;
 
                                     case NodeName_SensorOnDIMLevel:
-                                        var largerRangeValOnDIMLevel = xmlReader.ReadElementContentAsInt();
-                                        SensorOnDimLevel = largerRangeValOnDIMLevel;
+                                        SensorOnDimLevel = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_SensorOffDIMLevel:
-                                        var largerRangeValOffDIMLevel = xmlReader.ReadElementContentAsInt();
-                                        SensorOffDimLevel = largerRangeValOffDIMLevel;
+                                        SensorOffDimLevel = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_SensorActiveFadeTime:
-                                        var activeFadeTime = xmlReader.ReadElementContentAsInt();
-                                        SensorActiveFadeTime = activeFadeTime;
+                                        SensorActiveFadeTime = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_SensorInactiveHoldTime:
-                                        var inactiveHoldTime = xmlReader.ReadElementContentAsInt();
-                                        SensorInactiveHoldTime = inactiveHoldTime;
+                                        SensorInactiveHoldTime = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_SensorInactiveFadeTime:
-                                        var inactiveFadeTime = xmlReader.ReadElementContentAsInt();
-                                        SensorInactiveFadeTime = inactiveFadeTime;
+                                        SensorInactiveFadeTime = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_SensorSwitchOffTime:
-                                        var switchOffTime = xmlReader.ReadElementContentAsInt();
-                                        SensorSwitchOffTime = switchOffTime;
+                                        SensorSwitchOffTime = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_SensorReversePolarity:
@@ -1354,93 +1348,73 @@ namespace OTProgramTool
                                         break;
 
                                     case NodeName_SoftStart:
-                                        var intvalSoftStart = xmlReader.ReadElementContentAsInt();
-                                        HasSoftStart = intvalSoftStart;
+                                        HasSoftStart = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_DimToOff:
-                                        var intvalDimToOff = xmlReader.ReadElementContentAsInt();
-                                        HasDimToOff = intvalDimToOff;
+                                        HasDimToOff = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_EMCurrent:
-                                        var intvalEMCurr = xmlReader.ReadElementContentAsInt();
-                                        EMCurrent = intvalEMCurr;
+                                        EMCurrent = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_EMOutputVoltage:
-                                        var intvalEMOutVoltage = xmlReader.ReadElementContentAsInt();
-                                        EMOutputVoltage = intvalEMOutVoltage;
+                                        EMOutputVoltage = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_CustomHexValue1:
-                                        var intValCustomHexValue1 = xmlReader.ReadElementContentAsInt();
-                                        CustomHexValue1 = intValCustomHexValue1;
+                                        CustomHexValue1 = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValue2:
-                                        var intValCustomHexValue2 = xmlReader.ReadElementContentAsInt();
-                                        CustomHexValue2 = intValCustomHexValue2;
+                                        CustomHexValue2 = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValue3:
-                                        var intValCustomHexValue3 = xmlReader.ReadElementContentAsInt();
-                                        CustomHexValue3 = intValCustomHexValue3;
+                                        CustomHexValue3 = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_CustomHexValueShortAddress:
-                                        var intValCustomHexValueShortAddress = xmlReader.ReadElementContentAsInt();
-                                        CustomHexValueShortAddress = intValCustomHexValueShortAddress;
+                                        CustomHexValueShortAddress = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWmode:
-                                        var intValTWmode = xmlReader.ReadElementContentAsInt();
-                                        TWmode = intValTWmode;
+                                        TWmode = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWmax_lumens:
-                                        var intValTWmaxLumens = xmlReader.ReadElementContentAsInt();
-                                        TWmaxLumens = intValTWmaxLumens;
+                                        TWmaxLumens = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_TW_TcPhW:
-                                        var intVaTW_TW_TcPhW = xmlReader.ReadElementContentAsInt();
-                                        TW_TcPhW = intVaTW_TW_TcPhW;
+                                        TW_TcPhW = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_TcPhC:
-                                        var intVaTW_TW_TcPhC = xmlReader.ReadElementContentAsInt();
-                                        TW_TcPhC = intVaTW_TW_TcPhC;
+                                        TW_TcPhC = xmlReader.ReadElementContentAsInt();
                                         break;
                                     
                                     case NodeName_TWnum_boards:
-                                        var intValTWnumBoards = xmlReader.ReadElementContentAsInt();
-                                        TWnumBoards = intValTWnumBoards;
+                                        TWnumBoards = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TWSelectedBoardNaed:
-                                        var intValTWSelectedBoardNaed = xmlReader.ReadElementContentAsInt();
-                                        TWSelectedBoardNaed = intValTWSelectedBoardNaed;
+                                        TWSelectedBoardNaed = xmlReader.ReadElementContentAsInt();
                                         break;
                                     
                                     case NodeName_Power_Cycle_Mode:
-                                        var intValPowerCycleMode = xmlReader.ReadElementContentAsInt();
-                                        PowerCycleMode = intValPowerCycleMode;
+                                        PowerCycleMode = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_CLEmode:
-                                        var intValCLEmode = xmlReader.ReadElementContentAsInt();
-                                        CLEmode = intValCLEmode;
+                                        CLEmode = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_VoltWW_CLE:
-                                        var intValTW_VoltWW_CLE = xmlReader.ReadElementContentAsInt();
-                                        TW_VoltWW_CLE = intValTW_VoltWW_CLE;
+                                        TW_VoltWW_CLE = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_TW_VoltCW_CLE:
-                                        var intValTW_VoltCW_CLE = xmlReader.ReadElementContentAsInt();
-                                        TW_VoltCW_CLE = intValTW_VoltCW_CLE;
+                                        TW_VoltCW_CLE = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_EnCLE_Curr5:
-                                        var intValEnCLE_Curr5 = xmlReader.ReadElementContentAsInt();
-                                        EnCLE_Curr5 = intValEnCLE_Curr5;
+                                        EnCLE_Curr5 = xmlReader.ReadElementContentAsInt();
                                         break;
                                     case NodeName_EnCLE_Curr6:
-                                        var intValEnCLE_Curr6 = xmlReader.ReadElementContentAsInt();
-                                        EnCLE_Curr6 = intValEnCLE_Curr6;
+                                        EnCLE_Curr6 = xmlReader.ReadElementContentAsInt();
                                         break;
 
                                     case NodeName_TW_CCT_CLE:

@@ -782,9 +782,9 @@ namespace OTProgramTool
                 // ignored. Otherwise it must be 0..3.
                 if (OT.VauxBehavior == 2)
                     VauxSelection = 0;
-                else if (VauxSelection < 0 || VauxSelection > 3)
+                else if (VauxSelection < 0 || VauxSelection > VauxMaxSelection)
                 {
-                    error_code = "5 (" + VauxSelection.ToString() + " " + 3.ToString() + ")";
+                    error_code = "5 (" + VauxSelection.ToString() + " " + VauxMaxSelection.ToString() + ")";
                     return false;
                 }
                     
@@ -793,7 +793,7 @@ namespace OTProgramTool
             if (OT.HasConstLumen && ConstLumenEnabled)
             {
                 // Both tables must have exactly 8 entries, and the first point must be 0 kHours.
-                if (ConstLumenkHours == null || ConstLumenPercent == null || ConstLumenkHours.Length != 8 || ConstLumenPercent.Length != 8 || ConstLumenkHours[0] != 0)
+                if (ConstLumenkHours == null || ConstLumenPercent == null || ConstLumenkHours.Length != ConstLumenTableSize || ConstLumenPercent.Length != ConstLumenTableSize || ConstLumenkHours[0] != ConstLumenMinkHours)
                 {
                     error_code = "6";
                     return false;

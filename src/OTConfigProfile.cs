@@ -1533,7 +1533,7 @@ namespace OTProgramTool
         {
             // This is the reciprocal of the colour temperature, scaled by 1,000,000 and rounded.
             // For example, tc = 4000 gives 250 and tc = 2700 gives 370. tc must not be 0.
-            int t1 = (int)Math.Round((double)(1000000 / (double)tc));
+            int t1 = (int)Math.Round(1000000 / (double)tc);
 
             // The reciprocal is moved to a 22-bit fraction and the mean is subtracted at a 16-bit
             // scale. Because the shift is done in int, t1 must stay below 512 (tc above about

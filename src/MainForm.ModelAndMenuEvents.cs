@@ -713,7 +713,7 @@ namespace OTProgramTool
                     // it the tool cannot run, so it exits with code 1.
                     if (!OTList.LoadFromXMLFile(Str_OTConfigFileName))
                     {
-                        MessageBox.Show(StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory.ToString(),
+                        MessageBox.Show(StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory,
                             StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Environment.Exit(1);
                     }

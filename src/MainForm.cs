@@ -393,17 +393,17 @@ namespace OTProgramTool
 
             timerVersionCheck = new System.Windows.Forms.Timer();
             timerVersionCheck.Tick += new EventHandler(VersionCheckThreadKicker);
-            timerVersionCheck.Interval = (int)(60 * 60 * 1000);
+            timerVersionCheck.Interval = 60 * 60 * 1000;
             timerVersionCheck.Enabled = true;
 
             timerOnlineCheck = new System.Windows.Forms.Timer();
             timerOnlineCheck.Tick += new System.EventHandler(OnlineCheckThreadKicker);
-            timerOnlineCheck.Interval = (int)(60 * 1000);
+            timerOnlineCheck.Interval = 60 * 1000;
             timerOnlineCheck.Enabled = true;
 
             timerOnlineBackup = new System.Windows.Forms.Timer();
             timerOnlineBackup.Tick += new System.EventHandler(OnlineOtprofileBackupThreadKicker);
-            timerOnlineBackup.Interval = (int)(30 * 60 * 1000);
+            timerOnlineBackup.Interval = 30 * 60 * 1000;
             timerOnlineBackup.Enabled = true;
 
             Thread versionCheckTheardWorker = new Thread(() => SetVersionCheckToolTip());

@@ -741,7 +741,7 @@ namespace OTProgramTool
                 {
                     Settings.Language = "en-US";
                     cultureInfo = new CultureInfo(Settings.Language);
-                    toolStripMenuItemFlag.Image = imageListFlags.Images[0];
+                    toolStripMenuItemFlag.Image = imageListFlags.Images[(int)Flags.US];
                     OTProgramTool.Properties.Settings.Default.Language = "en-US";
                     OTProgramTool.Properties.Settings.Default.Save();
                 }
@@ -749,7 +749,7 @@ namespace OTProgramTool
                 {
                     Settings.Language = "es-MX";
                     cultureInfo = new CultureInfo(Settings.Language);
-                    toolStripMenuItemFlag.Image = imageListFlags.Images[1];
+                    toolStripMenuItemFlag.Image = imageListFlags.Images[(int)Flags.Mexico];
                     OTProgramTool.Properties.Settings.Default.Language = "es-MX";
                     OTProgramTool.Properties.Settings.Default.Save();
                 }

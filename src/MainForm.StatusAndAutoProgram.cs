@@ -527,23 +527,23 @@ namespace OTProgramTool
             if (!comboxDetected)
             {
                 statusLabelComboxStatus.Text = StringRes.Status_ToolNotDetected;
-                statusLabelComboxStatus.Image = imageListLED.Images[0];
+                statusLabelComboxStatus.Image = imageListLED.Images[(int)LEDColors.Red];
             }
             else
             {
                 statusLabelComboxStatus.Text = StringRes.Status_ToolReady;
-                statusLabelComboxStatus.Image = imageListLED.Images[2];
+                statusLabelComboxStatus.Image = imageListLED.Images[(int)LEDColors.Green];
             }
             if (!OTDetected)
             {
                 statusLabelDriverStatus.Text = String.IsNullOrWhiteSpace(message) ? StringRes.Status_DriverNotDetected : message;
-                statusLabelDriverStatus.Image = imageListLED.Images[0];
+                statusLabelDriverStatus.Image = imageListLED.Images[(int)LEDColors.Red];
                 formTemp.setConnected(false);
             }
             else
             {
                 statusLabelDriverStatus.Text = StringRes.Status_DriverReady;
-                statusLabelDriverStatus.Image = imageListLED.Images[2];
+                statusLabelDriverStatus.Image = imageListLED.Images[(int)LEDColors.Green];
 
                 if (OTSelected.TempAddressLog1 != -1 && OTSelected.TempAddressLog2 != -1 && OTSelected.TempAddressLog3 != -1)
                 {

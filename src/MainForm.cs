@@ -157,8 +157,8 @@ namespace OTProgramTool
             ckboxCustomSetCurrent.Checked = Settings.UseCustomSetCurrent;
 
             #region Language & Version
-            toolStripMenuItemUS.Image = imageListFlags.Images[0];
-            toolStripMenuItemMexico.Image = imageListFlags.Images[1];
+            toolStripMenuItemUS.Image = imageListFlags.Images[(int)Flags.US];
+            toolStripMenuItemMexico.Image = imageListFlags.Images[(int)Flags.Mexico];
 
             if (Settings.Language == "")
             {

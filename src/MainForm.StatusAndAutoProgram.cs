@@ -381,7 +381,7 @@ namespace OTProgramTool
             // -3.
             if (status == lastOTStatus)
             {
-                if (status == -3)
+                if (status == (int)ComPort.OTStatus.Waiting)
                 {
                     statusLabelComboxStatus.Text = StringRes.Status_Waiting;
                     statusLabelDriverStatus.Text = StringRes.Status_Waiting;
@@ -389,7 +389,7 @@ namespace OTProgramTool
                 }
 
                 //Check for item rotation profile swap 
-                if (OTList.UpgradeDict.ContainsKey(OTSelected.IDValue) && status == -1)
+                if (OTList.UpgradeDict.ContainsKey(OTSelected.IDValue) && status == (int)ComPort.OTStatus.OTNotFound)
                 {
                     reload = CompatibleItemRotator(OTList.UpgradeDict[OTSelected.IDValue]);
 
@@ -645,7 +645,7 @@ namespace OTProgramTool
                 return false;
             }
 
-            if (status == -1)
+            if (status == (int)ComPort.OTStatus.OTNotFound)
             {
                 return false;
             }

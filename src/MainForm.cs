@@ -586,7 +586,7 @@ namespace OTProgramTool
             var otStatus = comPort.CheckOTStatusThenContinue();
             UpdateMainFormStatus(otStatus, IsAutoProgramming);
             int otInstance = otStatus.Item1;
-            var programafter = otInstance != -2 && otInstance != -3;
+            var programafter = otInstance != (int)ComPort.OTStatus.ComboxNotFound && otInstance != (int)ComPort.OTStatus.Waiting;
             if (programafter && IsAutoProgramming)
             {
                 if (autoProgState != MainForm.AutoProgState.InProgress)

@@ -206,7 +206,7 @@ namespace OTProgramTool
                     // Only the shown values past the model's list are hidden, so the loop assumes
                     // at most four Vaux buttons (indices 0 to 3); a model listing more than four
                     // voltages would index past VauxButtons in the loop above.
-                    for (int i = OTSelected.VauxVoltages.Length; i <= 3; i++)
+                    for (int i = OTSelected.VauxVoltages.Length; i <= OTConfigProfile.VauxMaxSelection; i++)
                     {
                         VauxButtons[i].Visible = false;
                     }

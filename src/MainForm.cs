@@ -191,7 +191,7 @@ namespace OTProgramTool
 
 
             #region Init Vaux buttons
-            for (int i = 0; i <= 3; i++)
+            for (int i = 0; i <= OTConfigProfile.VauxMaxSelection; i++)
             {
                 RadioButton rbtn = new RadioButton();
                 rbtn.Parent = panelVaux;
@@ -295,7 +295,7 @@ namespace OTProgramTool
             numboxDimMinLevel.NumberValidated += new System.EventHandler(tboxDimmingMinLevel_Validated);
             numboxDimMinLevel.LinkToTextBox(tboxDimmingMinLevel);
 
-            numboxEndOfLifekHours = new NumberBox() { Min = 0, Max = 254, Delta = 1, DeltaCtrl = 10, Suffix = "", MaxLength = 3 };
+            numboxEndOfLifekHours = new NumberBox() { Min = OTConfigProfile.EndOfLifeMinkHours, Max = OTConfigProfile.EndOfLifeMaxkHours, Delta = 1, DeltaCtrl = 10, Suffix = "", MaxLength = 3 };
             numboxEndOfLifekHours.NumberValidated += new System.EventHandler(tboxEndOfLifekHours_Validated);
             numboxEndOfLifekHours.LinkToTextBox(tboxEndOfLifekHours);
 

@@ -185,17 +185,17 @@ namespace OTProgramTool
         #region UI Events
         private void NTCDerateTextBox_Validated(object sender, EventArgs e)
         {
-            TextBox postbox = sender as TextBox;
+            TextBox tbox = sender as TextBox;
             if (sender != null)
             {
                 // Text that is not a number changes nothing.
                 double valueTemp;
-                if (!double.TryParse(postbox.Text, out valueTemp))
+                if (!double.TryParse(tbox.Text, out valueTemp))
                     return;
                 // Start resistance must stay above the end resistance and at most the driver's
                 // maximum. Each bound of one box is moved when the other value changes, so the
                 // pair stays ordered.
-                if (postbox == tboxResistanceStart && Profile.LEDDerateStartR != valueTemp)
+                if (tbox == tboxResistanceStart && Profile.LEDDerateStartR != valueTemp)
                 {
                     if (valueTemp > Profile.LEDDerateEndR && valueTemp <= OTSelected.NTCDerateMaxR)
                     {
@@ -213,7 +213,7 @@ namespace OTProgramTool
                         return;
                     }
                 }
-                else if (postbox == tboxResistanceEnd && Profile.LEDDerateEndR != valueTemp)
+                else if (tbox == tboxResistanceEnd && Profile.LEDDerateEndR != valueTemp)
                 {
                     if (valueTemp < Profile.LEDDerateStartR)
                     {
@@ -231,7 +231,7 @@ namespace OTProgramTool
                         return;
                     }
                 }    
-                else if (postbox == tboxLEDDerateMinLevel && Profile.LEDDerateMinLevel != (int)valueTemp)
+                else if (tbox == tboxLEDDerateMinLevel && Profile.LEDDerateMinLevel != (int)valueTemp)
                 {
                     // The minimum level is truncated to an int, so 12.7 is stored as 12 and a
                     // change below 1 is not seen as a change.

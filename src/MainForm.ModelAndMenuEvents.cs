@@ -206,7 +206,7 @@ namespace OTProgramTool
                     // Only the shown values past the model's list are hidden, so the loop assumes
                     // at most four Vaux buttons (indices 0 to 3); a model listing more than four
                     // voltages would index past VauxButtons in the loop above.
-                    for (int i = OTSelected.VauxVoltages.Length; i <= 3; i++)
+                    for (int i = OTSelected.VauxVoltages.Length; i <= OTConfigProfile.VauxMaxSelection; i++)
                     {
                         VauxButtons[i].Visible = false;
                     }
@@ -713,7 +713,7 @@ namespace OTProgramTool
                     // it the tool cannot run, so it exits with code 1.
                     if (!OTList.LoadFromXMLFile(Str_OTConfigFileName))
                     {
-                        MessageBox.Show(StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory.ToString(),
+                        MessageBox.Show(StringRes.Msg_LoadOTConfigError + " OTConfig.otconfig " + Environment.CurrentDirectory,
                             StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                         Environment.Exit(1);
                     }
@@ -741,7 +741,7 @@ namespace OTProgramTool
                 {
                     Settings.Language = "en-US";
                     cultureInfo = new CultureInfo(Settings.Language);
-                    toolStripMenuItemFlag.Image = imageListFlags.Images[0];
+                    toolStripMenuItemFlag.Image = imageListFlags.Images[(int)Flags.US];
                     OTProgramTool.Properties.Settings.Default.Language = "en-US";
                     OTProgramTool.Properties.Settings.Default.Save();
                 }
@@ -749,7 +749,7 @@ namespace OTProgramTool
                 {
                     Settings.Language = "es-MX";
                     cultureInfo = new CultureInfo(Settings.Language);
-                    toolStripMenuItemFlag.Image = imageListFlags.Images[1];
+                    toolStripMenuItemFlag.Image = imageListFlags.Images[(int)Flags.Mexico];
                     OTProgramTool.Properties.Settings.Default.Language = "es-MX";
                     OTProgramTool.Properties.Settings.Default.Save();
                 }

@@ -185,17 +185,17 @@ namespace OTProgramTool
         #region UI Events
         private void NTCDerateTextBox_Validated(object sender, EventArgs e)
         {
-            TextBox postbox = sender as TextBox;
+            TextBox tbox = sender as TextBox;
             if (sender != null)
             {
                 // Text that is not a number changes nothing.
                 double valueTemp;
-                if (!double.TryParse(postbox.Text, out valueTemp))
+                if (!double.TryParse(tbox.Text, out valueTemp))
                     return;
                 // Start resistance must stay above the end resistance and at most the driver's
                 // maximum. Each bound of one box is moved when the other value changes, so the
                 // pair stays ordered.
-                if (postbox == tboxResistanceStart && Profile.LEDDerateStartR != valueTemp)
+                if (tbox == tboxResistanceStart && Profile.LEDDerateStartR != valueTemp)
                 {
                     if (valueTemp > Profile.LEDDerateEndR && valueTemp <= OTSelected.NTCDerateMaxR)
                     {
@@ -213,7 +213,7 @@ namespace OTProgramTool
                         return;
                     }
                 }
-                else if (postbox == tboxResistanceEnd && Profile.LEDDerateEndR != valueTemp)
+                else if (tbox == tboxResistanceEnd && Profile.LEDDerateEndR != valueTemp)
                 {
                     if (valueTemp < Profile.LEDDerateStartR)
                     {
@@ -231,7 +231,7 @@ namespace OTProgramTool
                         return;
                     }
                 }    
-                else if (postbox == tboxLEDDerateMinLevel && Profile.LEDDerateMinLevel != (int)valueTemp)
+                else if (tbox == tboxLEDDerateMinLevel && Profile.LEDDerateMinLevel != (int)valueTemp)
                 {
                     // The minimum level is truncated to an int, so 12.7 is stored as 12 and a
                     // change below 1 is not seen as a change.
@@ -381,7 +381,7 @@ namespace OTProgramTool
             // -3.
             if (status == lastOTStatus)
             {
-                if (status == -3)
+                if (status == (int)ComPort.OTStatus.Waiting)
                 {
                     statusLabelComboxStatus.Text = StringRes.Status_Waiting;
                     statusLabelDriverStatus.Text = StringRes.Status_Waiting;
@@ -389,7 +389,7 @@ namespace OTProgramTool
                 }
 
                 //Check for item rotation profile swap 
-                if (OTList.UpgradeDict.ContainsKey(OTSelected.IDValue) && status == -1)
+                if (OTList.UpgradeDict.ContainsKey(OTSelected.IDValue) && status == (int)ComPort.OTStatus.OTNotFound)
                 {
                     reload = CompatibleItemRotator(OTList.UpgradeDict[OTSelected.IDValue]);
 
@@ -527,23 +527,23 @@ namespace OTProgramTool
             if (!comboxDetected)
             {
                 statusLabelComboxStatus.Text = StringRes.Status_ToolNotDetected;
-                statusLabelComboxStatus.Image = imageListLED.Images[0];
+                statusLabelComboxStatus.Image = imageListLED.Images[(int)LEDColors.Red];
             }
             else
             {
                 statusLabelComboxStatus.Text = StringRes.Status_ToolReady;
-                statusLabelComboxStatus.Image = imageListLED.Images[2];
+                statusLabelComboxStatus.Image = imageListLED.Images[(int)LEDColors.Green];
             }
             if (!OTDetected)
             {
                 statusLabelDriverStatus.Text = String.IsNullOrWhiteSpace(message) ? StringRes.Status_DriverNotDetected : message;
-                statusLabelDriverStatus.Image = imageListLED.Images[0];
+                statusLabelDriverStatus.Image = imageListLED.Images[(int)LEDColors.Red];
                 formTemp.setConnected(false);
             }
             else
             {
                 statusLabelDriverStatus.Text = StringRes.Status_DriverReady;
-                statusLabelDriverStatus.Image = imageListLED.Images[2];
+                statusLabelDriverStatus.Image = imageListLED.Images[(int)LEDColors.Green];
 
                 if (OTSelected.TempAddressLog1 != -1 && OTSelected.TempAddressLog2 != -1 && OTSelected.TempAddressLog3 != -1)
                 {
@@ -645,7 +645,7 @@ namespace OTProgramTool
                 return false;
             }
 
-            if (status == -1)
+            if (status == (int)ComPort.OTStatus.OTNotFound)
             {
                 return false;
             }

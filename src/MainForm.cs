@@ -157,8 +157,8 @@ namespace OTProgramTool
             ckboxCustomSetCurrent.Checked = Settings.UseCustomSetCurrent;
 
             #region Language & Version
-            toolStripMenuItemUS.Image = imageListFlags.Images[0];
-            toolStripMenuItemMexico.Image = imageListFlags.Images[1];
+            toolStripMenuItemUS.Image = imageListFlags.Images[(int)Flags.US];
+            toolStripMenuItemMexico.Image = imageListFlags.Images[(int)Flags.Mexico];
 
             if (Settings.Language == "")
             {
@@ -191,7 +191,7 @@ namespace OTProgramTool
 
 
             #region Init Vaux buttons
-            for (int i = 0; i <= 3; i++)
+            for (int i = 0; i <= OTConfigProfile.VauxMaxSelection; i++)
             {
                 RadioButton rbtn = new RadioButton();
                 rbtn.Parent = panelVaux;
@@ -295,7 +295,7 @@ namespace OTProgramTool
             numboxDimMinLevel.NumberValidated += new System.EventHandler(tboxDimmingMinLevel_Validated);
             numboxDimMinLevel.LinkToTextBox(tboxDimmingMinLevel);
 
-            numboxEndOfLifekHours = new NumberBox() { Min = 0, Max = 254, Delta = 1, DeltaCtrl = 10, Suffix = "", MaxLength = 3 };
+            numboxEndOfLifekHours = new NumberBox() { Min = OTConfigProfile.EndOfLifeMinkHours, Max = OTConfigProfile.EndOfLifeMaxkHours, Delta = 1, DeltaCtrl = 10, Suffix = "", MaxLength = 3 };
             numboxEndOfLifekHours.NumberValidated += new System.EventHandler(tboxEndOfLifekHours_Validated);
             numboxEndOfLifekHours.LinkToTextBox(tboxEndOfLifekHours);
 
@@ -393,17 +393,17 @@ namespace OTProgramTool
 
             timerVersionCheck = new System.Windows.Forms.Timer();
             timerVersionCheck.Tick += new EventHandler(VersionCheckThreadKicker);
-            timerVersionCheck.Interval = (int)(60 * 60 * 1000);
+            timerVersionCheck.Interval = 60 * 60 * 1000;
             timerVersionCheck.Enabled = true;
 
             timerOnlineCheck = new System.Windows.Forms.Timer();
             timerOnlineCheck.Tick += new System.EventHandler(OnlineCheckThreadKicker);
-            timerOnlineCheck.Interval = (int)(60 * 1000);
+            timerOnlineCheck.Interval = 60 * 1000;
             timerOnlineCheck.Enabled = true;
 
             timerOnlineBackup = new System.Windows.Forms.Timer();
             timerOnlineBackup.Tick += new System.EventHandler(OnlineOtprofileBackupThreadKicker);
-            timerOnlineBackup.Interval = (int)(30 * 60 * 1000);
+            timerOnlineBackup.Interval = 30 * 60 * 1000;
             timerOnlineBackup.Enabled = true;
 
             Thread versionCheckTheardWorker = new Thread(() => SetVersionCheckToolTip());
@@ -586,7 +586,7 @@ namespace OTProgramTool
             var otStatus = comPort.CheckOTStatusThenContinue();
             UpdateMainFormStatus(otStatus, IsAutoProgramming);
             int otInstance = otStatus.Item1;
-            var programafter = otInstance != -2 && otInstance != -3;
+            var programafter = otInstance != (int)ComPort.OTStatus.ComboxNotFound && otInstance != (int)ComPort.OTStatus.Waiting;
             if (programafter && IsAutoProgramming)
             {
                 if (autoProgState != MainForm.AutoProgState.InProgress)

@@ -1171,7 +1171,7 @@ namespace OTProgramTool
                 // its percent at slot 2i+1, each slot ConstLumenWordSize wide. With a word size of
                 // 2, entry 1 uses offsets 4 and 6. Both profile arrays need eight entries unless a
                 // terminator appears earlier.
-                for (int i = 0; i < 8; i++)
+                for (int i = 0; i < OTConfigProfile.ConstLumenTableSize; i++)
                 {
                     Console.WriteLine("constant lumen percent: " + Profile.ConstLumenPercent[i]);
 
@@ -1182,7 +1182,7 @@ namespace OTProgramTool
                         return false;
 
                     // to terminate column B
-                    if (Profile.ConstLumenkHours[i] >= 255)
+                    if (Profile.ConstLumenkHours[i] >= OTConfigProfile.ConstLumenEndkHours)
                         break;
                 }
             }

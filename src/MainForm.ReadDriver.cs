@@ -1000,7 +1000,7 @@ namespace OTProgramTool
 						{
 							if (temp_profile.ConstLumenEnabled)
 							{
-								for(int iii = 0; iii < 8; iii++)
+								for(int iii = 0; iii < OTConfigProfile.ConstLumenTableSize; iii++)
 								{
 									// The table holds 8 pairs of (kHours, percent). Entry i sits
 									// at pair index 2i and 2i+1, times the word size, so with a
@@ -1028,9 +1028,9 @@ namespace OTProgramTool
 								// When disabled, the table becomes a flat 100 percent from 0 to
 								// 255 kHours; entries 2..7 keep their InitProfile values.
 								temp_profile.ConstLumenEnabled = false;
-								temp_profile.ConstLumenkHours[0] = 0;
+								temp_profile.ConstLumenkHours[0] = OTConfigProfile.ConstLumenMinkHours;
 								temp_profile.ConstLumenPercent[0] = 100;
-								temp_profile.ConstLumenkHours[1] = 255;
+								temp_profile.ConstLumenkHours[1] = OTConfigProfile.ConstLumenEndkHours;
 								temp_profile.ConstLumenPercent[1] = 100;
 							}
 						}

@@ -151,12 +151,12 @@ namespace OTProgramTool
 
                     // Board currents are divided by 1000 before conversion. For example, 350
                     // becomes 0.35.
-                    if (!comPort.WriteWord(OTSelected.TW_I2_wwAddress, GeneralUtils.q((double)selected_board.I2_ww / 1000, 16)))
+                    if (!comPort.WriteWord(OTSelected.TW_I2_wwAddress, GeneralUtils.q(selected_board.I2_ww / 1000, 16)))
                     {
                         Console.WriteLine("write error code TW");
                         return false;
                     }
-                    if (!comPort.WriteWord(OTSelected.TW_I1_wwAddress, GeneralUtils.q((double)selected_board.I1_ww / 1000, 16)))
+                    if (!comPort.WriteWord(OTSelected.TW_I1_wwAddress, GeneralUtils.q(selected_board.I1_ww / 1000, 16)))
                     {
                         Console.WriteLine("write error code TW");
                         return false;
@@ -176,12 +176,12 @@ namespace OTProgramTool
                         Console.WriteLine("write error code TW");
                         return false;
                     }
-                    if (!comPort.WriteWord(OTSelected.TW_I2_cwAddress, GeneralUtils.q((double)selected_board.I2_cw / 1000, 16)))
+                    if (!comPort.WriteWord(OTSelected.TW_I2_cwAddress, GeneralUtils.q(selected_board.I2_cw / 1000, 16)))
                     {
                         Console.WriteLine("write error code TW");
                         return false;
                     }
-                    if (!comPort.WriteWord(OTSelected.TW_I1_cwAddress, GeneralUtils.q((double)selected_board.I1_cw / 1000, 16)))
+                    if (!comPort.WriteWord(OTSelected.TW_I1_cwAddress, GeneralUtils.q(selected_board.I1_cw / 1000, 16)))
                     {
                         Console.WriteLine("write error code TW");
                         return false;

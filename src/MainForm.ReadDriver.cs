@@ -516,11 +516,9 @@ namespace OTProgramTool
 
 			 		// Both option flags share one word; each is tested by its configured bit
 			 		// number within that word.
-			 		int val2AndOption = val2 & (1 << OTSelected.SensorDIMOptionBit_ReversePolarity);
-			 		temp_profile.UseSensorReversePolarity = (val2AndOption > 0);
+			 		temp_profile.UseSensorReversePolarity = ((val2 & (1 << OTSelected.SensorDIMOptionBit_ReversePolarity)) > 0);
 			 		Console.WriteLine("SensorReversePolarity: " + temp_profile.UseSensorReversePolarity.ToString());
-			 		int val2AndOption2 = val2 & (1 << OTSelected.SensorDIMOptionBit_OutputOff);
-			 		temp_profile.UseSensorOutputOff = (val2AndOption2 > 0);
+			 		temp_profile.UseSensorOutputOff = ((val2 & (1 << OTSelected.SensorDIMOptionBit_OutputOff)) > 0);
 			 		Console.WriteLine("SensorOutputOff: " + temp_profile.UseSensorOutputOff.ToString());
 
 			 		if (!comPort.GetByte(OTSelected.SensorOnDIMLevelAddress, out val))
@@ -772,12 +770,9 @@ namespace OTProgramTool
 			 			{
 			 				val = 85; // We can't allow it to go below 85, otherwise dimming will end up with current as 0 mA
 			 			}
-			 			int tempdalival1 = val;
 			 			// Logarithmic curve: 10^((3v - 256)/253). With v = 85 the exponent is
 			 			// -1/253, about 0.99; with v = 254 it is 506/253 = 2, giving 100.
-			 			double temp2 = (3*tempdalival1-256)/253.0;
-
-			 			DALI_val= Math.Pow(10, temp2);
+			 			DALI_val= Math.Pow(10, (3*val-256)/253.0);
 			 		}
 			 		else if (temp_profile.DALIdefaultType == 1) // if linear.
 			 		{

@@ -324,15 +324,15 @@ namespace OTProgramTool
                                     // The mean and standard deviation of the CCTs are computed on
                                     // the values after CLE.K2M. They are then packed by CLE.ud2q6
                                     // and stored alongside the coefficient tables.
-                                    int meanOfStd = CLE.ud2q6(CLE.mean(CLE.K2M(tboxValues)));
+                                    int mean = CLE.ud2q6(CLE.mean(CLE.K2M(tboxValues)));
                                     UInt16 std = CLE.ud2q6(CLE.std(CLE.K2M(tboxValues)));
                                     Profile.TW_CCT_CLE = (int[])tboxValues.Clone();
                                     Profile.TW_CurrentWW_CLE = (int[])(iWW.Clone());
                                     Profile.TW_CurrentCW_CLE = (int[])(iCW.Clone());
                                     Profile.TW_VoltWW_CLE = int.Parse(this.tbVoltageCLE_WW.Text);
                                     Profile.TW_VoltCW_CLE = int.Parse(this.tbVoltageCLE_CW.Text);
-                                    Profile.TW_Mean_CLE = (int)meanOfStd;
-                                    Profile.TW_Std_CLE = (int)std;
+                                    Profile.TW_Mean_CLE = mean;
+                                    Profile.TW_Std_CLE = std;
                                     Profile.TW_K0_WW_CLE = kw[0];
                                     Profile.TW_K1_WW_CLE = kw[1];
                                     Profile.TW_K2_WW_CLE = kw[2];

@@ -75,23 +75,23 @@ namespace OTProgramTool
 
         private void manualToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            bool errorShown = false;
+            bool manualOpened = false;
 
             if (File.Exists(Str_ManualFileName))
             {
                 try
                 {
                     Process.Start(Str_ManualFileName);
-                    // Despite its name, the flag is set on success and suppresses the error box. A
+                    // The flag is set on success and suppresses the error box. A
                     // missing file or a failure in Process.Start shows the error.
-                    errorShown = true;
+                    manualOpened = true;
                 }
                 catch (Exception)
                 {
                 }
             }
 
-            if (errorShown == false)
+            if (manualOpened == false)
             {
                 MessageBox.Show(StringRes.Msg_OpenManualError, StringRes.String_ProgramName, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }

@@ -421,9 +421,9 @@ namespace OTProgramTool
 
         private void btnLoadProfile_Click(object sender, EventArgs e)
         {
-            FormScanBarcode FormScanQualidation = new FormScanBarcode(formMain);
+            FormScanBarcode formScanBarcode = new FormScanBarcode(formMain);
             // The scan dialog is modal, so this window waits until it closes.
-            FormScanQualidation.ShowDialog();
+            formScanBarcode.ShowDialog();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)

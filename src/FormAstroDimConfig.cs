@@ -580,11 +580,11 @@ namespace OTProgramTool
 
 
             // calc x1.
-            double x1_value1 = ((double)v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
+            double x1_value1 = (v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
             // calc y1
             int y1_min = 0;
             // calc x2
-            double x2_value1 = ((double)v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
+            double x2_value1 = (v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
             // calc y2;
             int y1_max = lev1;
             // calc x3;
@@ -928,11 +928,8 @@ namespace OTProgramTool
         /// </summary>
         private bool validate_percent(TextBox textbox)
         {
-            bool result = false;
             int t1 = 0;
-            string str_temp = textbox.Text;
-            result = Int32.TryParse(str_temp, out t1);
-            return result;
+            return Int32.TryParse(textbox.Text, out t1);
         }
         private bool validate_time_set(TextBox textbox1, TextBox textbox2)
         {
@@ -981,8 +978,7 @@ namespace OTProgramTool
             bool result = false;
             int hour = 0;
             int min = 0;
-            string str_temp = textbox.Text;
-            string[] str_split = str_temp.Split(':');
+            string[] str_split = textbox.Text.Split(':');
             if (str_split.Length != 2)
                 return false;
 
@@ -1004,8 +1000,7 @@ namespace OTProgramTool
 
             // Hours 10, 11 and 12 are rejected, as are values outside 0..23.
             int[] test_values = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23 };
-            int where = Array.IndexOf(test_values, hour);
-            if (where == -1)
+            if (Array.IndexOf(test_values, hour) == -1)
                 return false;
 
             return true;

@@ -1137,11 +1137,11 @@ namespace OTProgramTool
 
             double sum_hours = 0;
             double sum_total = 0;
-            int start_time_t1 = Convert.ToInt32(this.powerOnLevel.Text);
-            int start_time_t2 = Convert.ToInt32(this.dimLevel1.Text);
-            int start_time_t3 = Convert.ToInt32(this.dimLevel2.Text);
-            int start_time_t4 = Convert.ToInt32(this.dimLevel3.Text);
-            int start_time_t5 = Convert.ToInt32(this.dimLevel4.Text);
+            int level_t1 = Convert.ToInt32(this.powerOnLevel.Text);
+            int level_t2 = Convert.ToInt32(this.dimLevel1.Text);
+            int level_t3 = Convert.ToInt32(this.dimLevel2.Text);
+            int level_t4 = Convert.ToInt32(this.dimLevel3.Text);
+            int level_t5 = Convert.ToInt32(this.dimLevel4.Text);
             double temp1, temp2;
             int mhour;
             int mmin;
@@ -1191,11 +1191,11 @@ namespace OTProgramTool
                 // 17:00 (0.7083), start 19:00, levels 100/60/40/75/80, three 2-hour steps and
                 // end_list 1.2917 (31 h): 2×1.0 + 2×0.6 + 2×0.4 + 2×0.75 + 6×0.8 = 10.3 weighted
                 // hours.
-                double hours_fix = ((start_time_t1 / 100.0) * t0_hours) +
-                    ((start_time_t2 / 100.0) * t1_hours) +
-                    ((start_time_t3 / 100.0) * t2_hours) + 
-                    ((start_time_t4 / 100.0) * t3_hours) +
-                    ((start_time_t5 / 100.0) * t5_hours);
+                double hours_fix = ((level_t1 / 100.0) * t0_hours) +
+                    ((level_t2 / 100.0) * t1_hours) +
+                    ((level_t3 / 100.0) * t2_hours) + 
+                    ((level_t4 / 100.0) * t3_hours) +
+                    ((level_t5 / 100.0) * t5_hours);
                 sum_hours = sum_hours + hours_fix;
                 sum_total = sum_total + (end_list[i] - start_list[i]);
             }

@@ -580,11 +580,11 @@ namespace OTProgramTool
 
 
             // calc x1.
-            double x1_value1 = ((double)v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
+            double x1_value1 = (v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
             // calc y1
             int y1_min = 0;
             // calc x2
-            double x2_value1 = ((double)v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
+            double x2_value1 = (v1 / 24.0) + ((double)v2 / 24.0 / 60.0) + temp1;
             // calc y2;
             int y1_max = lev1;
             // calc x3;
@@ -928,11 +928,8 @@ namespace OTProgramTool
         /// </summary>
         private bool validate_percent(TextBox textbox)
         {
-            bool result = false;
             int t1 = 0;
-            string str_temp = textbox.Text;
-            result = Int32.TryParse(str_temp, out t1);
-            return result;
+            return Int32.TryParse(textbox.Text, out t1);
         }
         private bool validate_time_set(TextBox textbox1, TextBox textbox2)
         {
@@ -981,8 +978,7 @@ namespace OTProgramTool
             bool result = false;
             int hour = 0;
             int min = 0;
-            string str_temp = textbox.Text;
-            string[] str_split = str_temp.Split(':');
+            string[] str_split = textbox.Text.Split(':');
             if (str_split.Length != 2)
                 return false;
 
@@ -1004,8 +1000,7 @@ namespace OTProgramTool
 
             // Hours 10, 11 and 12 are rejected, as are values outside 0..23.
             int[] test_values = { 0, 1, 2, 3, 4, 5, 6, 7, 8, 9, 13, 14, 15, 16, 17, 18, 19, 20, 21, 22, 23 };
-            int where = Array.IndexOf(test_values, hour);
-            if (where == -1)
+            if (Array.IndexOf(test_values, hour) == -1)
                 return false;
 
             return true;
@@ -1142,11 +1137,11 @@ namespace OTProgramTool
 
             double sum_hours = 0;
             double sum_total = 0;
-            int start_time_t1 = Convert.ToInt32(this.powerOnLevel.Text);
-            int start_time_t2 = Convert.ToInt32(this.dimLevel1.Text);
-            int start_time_t3 = Convert.ToInt32(this.dimLevel2.Text);
-            int start_time_t4 = Convert.ToInt32(this.dimLevel3.Text);
-            int start_time_t5 = Convert.ToInt32(this.dimLevel4.Text);
+            int level_t1 = Convert.ToInt32(this.powerOnLevel.Text);
+            int level_t2 = Convert.ToInt32(this.dimLevel1.Text);
+            int level_t3 = Convert.ToInt32(this.dimLevel2.Text);
+            int level_t4 = Convert.ToInt32(this.dimLevel3.Text);
+            int level_t5 = Convert.ToInt32(this.dimLevel4.Text);
             double temp1, temp2;
             int mhour;
             int mmin;
@@ -1196,11 +1191,11 @@ namespace OTProgramTool
                 // 17:00 (0.7083), start 19:00, levels 100/60/40/75/80, three 2-hour steps and
                 // end_list 1.2917 (31 h): 2×1.0 + 2×0.6 + 2×0.4 + 2×0.75 + 6×0.8 = 10.3 weighted
                 // hours.
-                double hours_fix = ((start_time_t1 / 100.0) * t0_hours) +
-                    ((start_time_t2 / 100.0) * t1_hours) +
-                    ((start_time_t3 / 100.0) * t2_hours) + 
-                    ((start_time_t4 / 100.0) * t3_hours) +
-                    ((start_time_t5 / 100.0) * t5_hours);
+                double hours_fix = ((level_t1 / 100.0) * t0_hours) +
+                    ((level_t2 / 100.0) * t1_hours) +
+                    ((level_t3 / 100.0) * t2_hours) + 
+                    ((level_t4 / 100.0) * t3_hours) +
+                    ((level_t5 / 100.0) * t5_hours);
                 sum_hours = sum_hours + hours_fix;
                 sum_total = sum_total + (end_list[i] - start_list[i]);
             }

@@ -116,14 +116,14 @@ namespace OTProgramTool
                 int code = rest_communicator.get_company_id(Properties.Settings.Default.cloudAuthToken);
                 try
                 {
-                    // Code 0 selects image 0 and any other code selects image 2.
+                    // Code 0 selects the red LED and any other code the green one.
                     if (code == 0)
                     {
-                        statusLabelCloudStatus.Image = imageListLED.Images[0];
+                        statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Red];
                     }
                     else
                     {
-                        statusLabelCloudStatus.Image = imageListLED.Images[2];
+                        statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Green];
                     }
                 }
                 catch (Exception ex)
@@ -1027,15 +1027,15 @@ namespace OTProgramTool
             {
                 form.ShowDialog();
                 bool is_available = form.get_cloud_status();
-                // Image 0 is shown when the cloud is unavailable or disabled, and image 2
-                // otherwise.
+                // The red LED is shown when the cloud is unavailable or disabled, and the green
+                // one otherwise.
                 if (!is_available || !Properties.Settings.Default.enableCloud)
                 {
-                    statusLabelCloudStatus.Image = imageListLED.Images[0];
+                    statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Red];
                 }
                 else
                 {
-                    statusLabelCloudStatus.Image = imageListLED.Images[2];
+                    statusLabelCloudStatus.Image = imageListLED.Images[(int)LEDColors.Green];
                 }
             }
 

@@ -122,7 +122,7 @@ namespace OTProgramTool
                 }
 
 
-                // This visibility is overwritten at line 138 by HasDEXAL, so only the later
+                // This visibility is overwritten below by HasDEXAL, so only the later
                 // assignment has effect.
                 EnableDEXAL.Visible = (OTSelected.DALIdefaultPower > -1);
                 rbtnUseDALI.Visible = OTSelected.HasDALI;
@@ -423,7 +423,7 @@ namespace OTProgramTool
             {
                 rbtnUseLEDNTCValues.Checked = true;
                 CheckFixtureProtectionWarning();
-                // Setting these flags early is not final; line 385 recomputes them from both the
+                // Setting these flags early is not final; the line after this if recomputes them from both the
                 // checkbox and the LED NTC radio button.
                 Profile.LEDDerateEnabled = panelConfigThermalProtections.Visible = panelLEDDerate.Visible = true;
             }

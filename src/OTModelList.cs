@@ -453,7 +453,7 @@ namespace OTProgramTool
                                     Utility.StringToInt(reader.Value, ref Items.Last().NTCDerateMinLevelAddress);
                                     break;
                                 case "NTCDerateStartR":
-                                    // Current-culture parsing, as for Dim_0_10V_100PER_Factor.
+                                    // Invariant-culture parsing, as for Dim_0_10V_100PER_Factor.
                                     if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
@@ -843,7 +843,7 @@ namespace OTProgramTool
                                     Items.Last().EM_Has3YearWarranty = intVal == 0 ? false : true;
                                     break;
                                 case "EM_3YearWarrantyMaxPwr":
-                                    // Current-culture parsing, as above.
+                                    // Invariant-culture parsing, as above.
                                     if (!double.TryParse(reader.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out doubleVal))
                                         break;
 
